@@ -70,7 +70,7 @@ namespace JALDETRO
                         // The re-read flags are raised only while online, so model detection (2/4
                         // channels, spec or standard, R type, firmware before or from V200) runs
                         // again after reconnecting.
-                        if (_task.OnlineStat == EonoffStat._Online)
+                        if (_task.OnlineStat == OnlineStatus._Online)
                         {
                             _task.ReReadQTC1_2or4CH_Flg = true;
                             _task.ReReadQTC1_SpecOrStandard_Flg = true;//'V1.55 QTC1 R/RF機種選択で一度間違った選択をしたら直らない不具合
@@ -114,7 +114,7 @@ namespace JALDETRO
                             {
                                 _task.ComPortOpen = false;
 
-                                if (_task.OnlineStat == EonoffStat._Online)
+                                if (_task.OnlineStat == OnlineStatus._Online)
                                 {
                                     _task.ReReadQTC1_2or4CH_Flg = true;
                                     _task.ReReadQTC1_SpecOrStandard_Flg = true;//'V1.55 QTC1 R/RF機種選択で一度間違った選択をしたら直らない不具合
@@ -140,7 +140,7 @@ namespace JALDETRO
                             // reopen, but the message is shown whether online or not.
                             _task.ComPortOpen = false;
 
-                            if (_task.OnlineStat == EonoffStat._Online)
+                            if (_task.OnlineStat == OnlineStatus._Online)
                             {
                                 _task.ReReadQTC1_2or4CH_Flg = true;
                                 _task.ReReadQTC1_SpecOrStandard_Flg = true;//'V1.55 QTC1 R/RF機種選択で一度間違った選択をしたら直らない不具合
@@ -440,7 +440,7 @@ namespace JALDETRO
 
             // ComErrMk classifies the reply; only _Normal replies are parsed into DataRD.
             Ecst _status = _task.ComErrMk(nEqNo, szret);
-            if (_status == Ecst._Normal)
+            if (_status == Ecst._OK)
             {
                 //読み出し回数
                 int nLoopCount;
@@ -639,7 +639,7 @@ namespace JALDETRO
                     _task.HeaterTypeFlag = _task.DataRD[Common.GetDicKey(140, 0)];
                 }
             }
-            else if (_status >= Ecst._Errend)
+            else if (_status >= Ecst._NonCmd)
             {
                 //V200以前のR機種で172番、173番はエラーとしない
                 if (_task.QTCType != QTC1Device._QTCR || _task.RD_VER_number >= 2 || sznCom != 172)
@@ -762,7 +762,7 @@ namespace JALDETRO
             // A write counts as successful only if ComErrMk returns _Normal; the read-back below
             // runs only then.
             Ecst _status = _task.ComErrMk(nEqNo, szret);
-            if (_status == Ecst._Normal)
+            if (_status == Ecst._OK)
             {
                 //データの読出し
                 if (bReadChk)
@@ -783,7 +783,7 @@ namespace JALDETRO
                     // A failed read-back sets only ReadError; the write itself still counts as
                     // successful.
                     Ecst _status2 = _task.ComErrMk(nEqNo, szret);
-                    if (_status2 == Ecst._Normal)
+                    if (_status2 == Ecst._OK)
                     {
                         string szDataComment;
 
@@ -859,7 +859,7 @@ namespace JALDETRO
                                 {
                                 }
                                 Ecst _status3 = _task.ComErrMk(nEqNo, szret);
-                                if (_status3 == Ecst._Normal)
+                                if (_status3 == Ecst._OK)
                                 {
                                     // With szDataNo 0 (a byte write) this loop does not run, so
                                     // nothing from 103 is stored on this path.
@@ -903,7 +903,7 @@ namespace JALDETRO
                                 {
                                 }
                                 Ecst _status3 = _task.ComErrMk(nEqNo, szret);
-                                if (_status3 == Ecst._Normal)
+                                if (_status3 == Ecst._OK)
                                 {
                                     Int16 sDataComment = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
                                     UInt16 szCom = 103;
@@ -926,14 +926,14 @@ namespace JALDETRO
                             _task.ThreadReadStart(nEqNo, _task.GetItemList(_task.GetEListType(sznCom), 0), true, true);
                         }
                     }
-                    else if (_status2 >= Ecst._Errend)
+                    else if (_status2 >= Ecst._NonCmd)
                     {
                         //読み込み時通信エラー
                         _task.ReadError = true;
                     }
                 }
             }
-            else if (_status >= Ecst._Errend && _status <= Ecst._No06)
+            else if (_status >= Ecst._NonCmd && _status <= Ecst._KeyStat)
             {
                 //20200902 V1.54 QTC1:送信エラー 送信するときにNo02エラーは異常伝送エラーを出力する為に確認
                 if (_status == Ecst._OutRange && ErrChk == false)
@@ -948,7 +948,7 @@ namespace JALDETRO
                     _task.WriteError = true;
                 }
             }
-            else if (_status >= Ecst._PathErr)
+            else if (_status >= Ecst._NonRespon)
             {
                 //通信エラー
                 _task.ComunicationError[nEqNo] = true;
@@ -1028,7 +1028,7 @@ namespace JALDETRO
                     }
 
                     //直接入力2度目
-                    if (_task.RDFStat == ERDFs._Default)
+                    if (_task.RDFStat == ERDFs._NoneFile)
                     {
                         for (int i = 0; i < 4; i++)
                         {
@@ -1228,7 +1228,7 @@ namespace JALDETRO
 
                 // A failed reply leaves DataRD unchanged and marks the key as empty.
                 Ecst _status1 = _task.ComErrMk(nEqNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //PRSNoを読み込む
                     _task.DataRD[mn] = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
@@ -1407,7 +1407,7 @@ namespace JALDETRO
 
                 // Device number 0 is passed to ComErrMk here, not the connect number.
                 Ecst _status1 = _task.ComErrMk(0, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //V1.52対応
                     StateMgr _wkState = new StateMgr();
@@ -1415,7 +1415,7 @@ namespace JALDETRO
                     _wkState.IntData = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
 
                     //オプションが4CH,2CHどちらか？
-                    if (_wkState.BitONCheck((int)State.b4))
+                    if (_wkState.BitONCheck((int)BIT.B4))
                     {
                         rtnCode = 1;
                     }
@@ -1475,7 +1475,7 @@ namespace JALDETRO
 
                 // Device number 1 is passed to ComErrMk here.
                 Ecst _status1 = _task.ComErrMk(1, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     Int16 _ComReplyDelayTime = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
 
@@ -1495,7 +1495,7 @@ namespace JALDETRO
                         // szCHNo 0 targets the shared address, and the defaults mean a read-back
                         // and normal error flags.
                         Ecst _status2 = _task.Sendcomm.OneItemWrite(_EqNo, _szCom2, _szhundredsDigit, _szCHNo, 0, _szData);
-                        if (_status2 != Ecst._Normal)
+                        if (_status2 != Ecst._OK)
                         {
                             string _strErrText;
                             switch (_status2)
@@ -1582,7 +1582,7 @@ namespace JALDETRO
                 }
 
                 Ecst _status1 = _task.ComErrMk(nEqNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //PRSNoを読み込む
                     _task.DataRD[mn] = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
@@ -1728,7 +1728,7 @@ namespace JALDETRO
                 }
 
                 Ecst _status1 = _task.ComErrMk(nEqNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //PRSNoを読み込む
                     mn = Common.GetDicKey(_szCom, 0);
@@ -1736,7 +1736,7 @@ namespace JALDETRO
                     _task.CheckOption_InforFlag.IntData = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
 
                     //オプションが4CH,2CHどちらか？
-                    if (_task.CheckOption_InforFlag.BitONCheck((int)State.b4))
+                    if (_task.CheckOption_InforFlag.BitONCheck((int)BIT.B4))
                     {
                         rtnCode = true;
                     }
@@ -1821,7 +1821,7 @@ namespace JALDETRO
 
                 // Only _NonRespon gives 3; any other error leaves 0.
                 Ecst _status1 = _task.ComErrMk(_task.OCK.ConnectNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //PRSNoを読み込む
                     _task.ReadPRSNo = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
@@ -1916,7 +1916,7 @@ namespace JALDETRO
 
                 // _NonRespon gives 3; other errors leave 0.
                 Ecst _status1 = _task.ComErrMk(_task.OCK.ConnectNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //PRSNoを読み込む
                     _task.ReadPRSNo = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
@@ -2039,7 +2039,7 @@ namespace JALDETRO
                 }
 
                 Ecst _status1 = _task.ComErrMk(_task.OCK.ConnectNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //V1.52対応
                     StateMgr _wkState = new StateMgr();
@@ -2047,7 +2047,7 @@ namespace JALDETRO
                     _wkState.IntData = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
 
                     //オプションが4CH,2CHどちらか？
-                    if (_wkState.BitONCheck((int)State.b4))
+                    if (_wkState.BitONCheck((int)BIT.B4))
                     {
                         rtnCode = 1;
                     }
@@ -2195,7 +2195,7 @@ namespace JALDETRO
                 }
 
                 Ecst _status1 = _task.ComErrMk(nEqNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     //PRSNoを読み込む
                     _task.DataRD[mn] = (Int16)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
@@ -2272,7 +2272,7 @@ namespace JALDETRO
                 }
 
                 Ecst _status1 = _task.ComErrMk(nEqNo, szret);
-                if (_status1 == Ecst._Normal)
+                if (_status1 == Ecst._OK)
                 {
                     // Read as unsigned, unlike the Int16 values elsewhere, so 0x8000 and above
                     // stay positive.

@@ -15,6 +15,13 @@ namespace JALDETRO
     /// </summary>
     public class Common
     {
+        // Item numbers checked by name in dataGridView1_CellClick
+        public enum ColorCheckwith
+        {
+            TAG目標値測定モード_0名前 = 4,
+            PMBC13_530_名前 = 59
+        }
+
         public const short MaxEqCount = 96; // 最大機器台数
         public const short MaxCHCount = 4;  // 最大チャンネル数
         public const short MaxCHCount_4CH = 4;  // QTC1-4のチャンネル数

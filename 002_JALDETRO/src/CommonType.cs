@@ -25,7 +25,8 @@ namespace JALDETRO
     public enum QTC1DeviceVer
     {
         _QTC42_BeforeV200 = 0,
-        _QTC42_FromV200 = 1
+        _QTC42_FromV200 = 1,
+        _QTC42_Unknown = 2
     }
 
     /*** Enum ***/
@@ -231,6 +232,61 @@ namespace JALDETRO
         _QAM_HardVer00,		    // QAM、ハード Ver.00
         _QAM_HardVer01,		    // QAM、ハード Ver.01
         _QHM_HardVer01		    // QHM1、ハード Ver.01
+    }
+
+    // Com_Skc[] item numbers used by name (the literal twins are in TaskMgr.9.cs)
+    public enum ECom_Skc
+    {
+        _UpperScaleValueInputAndScalingInput = 10,
+        _Alarm1Type = 17,
+        _Alarm2Type = 18,
+        _Alarm3Type = 19,
+        _Alarm4Type = 20,
+        _Alarm1Value = 25,
+        _Alarm1bValue = 26,
+        _Alarm2Value = 27,
+        _Alarm2bValue = 28,
+        _Alarm3Value = 29,
+        _Alarm3bValue = 30,
+        _Alarm4Value = 31,
+        _Alarm4bValue = 32,
+        _InputShift = 39,
+        _UpperScaleValue = 44,
+        _LowerScaleValue = 45,
+        _InputOffsetValueordeltaHandK = 73,
+        _JudgeDeflectionValue = 97,
+        _DecimalPoint = 171
+    }
+
+    // Alarm type values (items 17 to 20); grouped as in TaskMgr.9.cs LimitWhenChangeUpScaleValue_ForDownload
+    public enum EAlarmType
+    {
+        _InputErrorAlarm = 0,
+        _HIDeviationAlarm = 1,
+        _LODeviationAlarm = 2,
+        _HIRateOfChangeAlarm = 3,
+        _LORateOfChangeAlarm = 4,
+        _HIProcessValueAlarm = 5,
+        _LOProcessValueAlarm = 6,
+        _HIInputValueAlarm = 7,
+        _LOInputValueAlarm = 8,
+        _HIPVRateAlarm = 9,
+        _LOPVRateAlarm = 10,
+        _HITotalAlarm = 11,
+        _LOTotalAlarm = 12
+    }
+
+    // HeaterTypeFlag (item 140): 0 = no heating switching
+    public enum EHeaterType
+    {
+        _SingleValtage = 0
+    }
+
+    // Grid columns of the heating and cooling channels
+    public enum EHeatingCooling
+    {
+        _heating = 1,
+        _cooling = 2
     }
 
     public enum OnlineStatus

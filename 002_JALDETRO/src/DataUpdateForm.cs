@@ -2358,7 +2358,7 @@ namespace JALDETRO
             Err err;
             string FWversionText = "";
 
-            if (_task.OnlineStat == TaskMgr.OnlineStatus.task_Idling)
+            if (_task.OnlineStat == OnlineStatus._Offline)
             {
                 grbNowVer.Enabled = false;
                 grbNewVer.Enabled = false;
@@ -2638,7 +2638,7 @@ namespace JALDETRO
                     _task.DataUpdateCom.PortClose();
                     _task.ComUpdate_ComPortOpen = false;
                 }
-                if (_task.OnlineStat != TaskMgr.OnlineStatus.task_Idling && _task.QTCCom != null)
+                if (_task.OnlineStat != OnlineStatus._Offline && _task.QTCCom != null)
                 {
                     _task.QTCCom.PortClose();
                     _task.ComPortOpen = false;

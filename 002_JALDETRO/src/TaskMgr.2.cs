@@ -576,7 +576,7 @@ namespace JALDETRO
             // The caller blocks until the thread leaves NowOn. DoEvents keeps window messages
             // flowing in the meantime, so the form stays responsive and any events raised by the
             // thread can run.
-            while (ThreadReadState == EThreadState.NowOn)
+            while (ThreadReadState == EThreadState.Processing)
             {
                 Thread.Sleep(100);
                 Application.DoEvents();
@@ -601,7 +601,7 @@ namespace JALDETRO
         {
             ThreadReadStart(nEqNo, GetItemList(itemlist, 0), true, false);
 
-            while (ThreadReadState == EThreadState.NowOn)
+            while (ThreadReadState == EThreadState.Processing)
             {
                 Thread.Sleep(100);
                 Application.DoEvents();

@@ -1,6 +1,5 @@
 using System;
 using DranoTor;
-using ShinkoTechChart107;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;

@@ -84,7 +84,7 @@ namespace JALDETRO
                         if (OCK.UDS.IsDCInput[nCHNo - 1])
                         {
                             fMaxValue = 10000;
-                            if (QTC42Ver == QTC1DeviceVer._QTC42)
+                            if (QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                             {
                                 fMinValue = 10;
                             }
@@ -107,7 +107,7 @@ namespace JALDETRO
                             if (OCK.UDS.Sensor[nCHNo - 1] > 11)
                             {
                                 fMaxValue = 10000;
-                                if (QTC42Ver == QTC1DeviceVer._QTC42)
+                                if (QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                                 {
                                     fMinValue = 10;
                                 }

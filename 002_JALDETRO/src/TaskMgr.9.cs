@@ -1,4 +1,3 @@
-using LordatraCommu;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,6 +7,34 @@ namespace JALDETRO
 {
     public partial class TaskMgr
     {
+        // Values of OCK.Com.Protocol / QTCCom.SelectProtocol (3 = Modbus RTU)
+        public enum ComProtocol
+        {
+            _Talvilio = 1,
+            _MDAS = 2,
+            _MDRT = 3
+        }
+
+        // Return values of ComCheck.QTC1VersionChk
+        public enum QTC1VersionCheck
+        {
+            _ERR = 0,
+            _OTHER = 1,
+            _OK = 2,
+            _TIMEOUT = 3
+        }
+
+        // Return values of ComCheck.ConnectChk_DataUpdate(_USB) and ConnectChk_WhenOfflining
+        public enum CheckPRS
+        {
+            _ERR = 0,
+            _Data = 1,
+            _OK = 2,
+            _NG = 3,
+            _CombyRS485 = 4,
+            _NoSupportPRS = 5
+        }
+
         //#####################################通讯设定参数
         [Serializable]
         public struct COMSET

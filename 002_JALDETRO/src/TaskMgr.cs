@@ -48,7 +48,7 @@ namespace JALDETRO
         public int lastCount;
         //////////////////////////////////////////////////////////////////////////////////////////////
 
-        public TalvilioTechChart.GraphSystemInfor _graphSystemInfor;
+        public ShinkoTechChart.GraphSystemInfor _graphSystemInfor;
         #endregion
 
         #region "Definition Class"

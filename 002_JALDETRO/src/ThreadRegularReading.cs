@@ -166,7 +166,7 @@ namespace JALDETRO {
 
                 // Only a reply that ComErrMk accepts updates data. Any other reply goes to the
                 // else branch, which marks the block empty.
-                if(Err == Ecst.FtPRS_ERR_None) {
+                if(Err == Ecst._OK) {
                     _task.DataConnect = true;
                     #region 【単アドレス（他は4アドレス）取込か、4アドレス取込かの区別】 ------------
                     // With hundredsDigit nonzero, each register carries four channel values, so
@@ -283,7 +283,7 @@ namespace JALDETRO {
                             return;
                         }
                         Err = _task.ComErrMk(_task.OCK.ConnectNo, AllCom);// 'エラーの場合は-１を返す
-                        if(Err == Ecst.FtPRS_ERR_None) {
+                        if(Err == Ecst._OK) {
                             KeyStr = Common.GetDicKey(2, 0);
                             short Data = (short)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
                             StateMgr org = new StateMgr() { IntData = Data };
@@ -334,7 +334,7 @@ namespace JALDETRO {
                             return;
                         }
                         Err = _task.ComErrMk(_task.OCK.ConnectNo, AllCom);// 'エラーの場合は-１を返す
-                        if(Err == Ecst.FtPRS_ERR_None) {
+                        if(Err == Ecst._OK) {
                             KeyStr = Common.GetDicKey(0, 0);
                             short n = (short)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
                             // The code read from register 0 must match the selected type in both
@@ -441,7 +441,7 @@ namespace JALDETRO {
                                 return;
                             }
                             Err = _task.ComErrMk(_task.OCK.ConnectNo, AllCom);// 'エラーの場合は-１を返す
-                            if(Err == Ecst.FtPRS_ERR_None) {
+                            if(Err == Ecst._OK) {
                                 KeyStr = Common.GetDicKey(142, 0);
                                 ushort n = (ushort)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
                                 // A version below 512 (0x0200) requires QTC42Ver to be 0, and 512

@@ -80,7 +80,7 @@ namespace JALDETRO
                     Ecst ret = _task.Sendcomm.OneItemWrite(EqNo, com, logicalNo, col, nDataNo, datastr, true, true);
                     // Only the first failed write sets the flag, and nothing in the loop clears
                     // it, so one failed item marks the whole download as failed.
-                    if ((_task.Download_WriteError == false) && (ret != Ecst.sOK))
+                    if ((_task.Download_WriteError == false) && (ret != Ecst._OK))
                     {
                         _task.Download_WriteError = true;
                     }

@@ -342,19 +342,19 @@ namespace JALDETRO
                 Ecst cst = _task.ComErrMk(_task.OCK.ConnectNo, str_RetVal);
 
                 //OK already
-                if (cst == Ecst.OK)
+                if (cst == Ecst._OK)
                 {
-                    strKey = Common.GetDicKey(i, (int)(GEnum.QTCListItemID.CTRL_1));
+                    strKey = Common.GetDicKey(i, 0);
                     // The first data word of the reply is stored in DataRD as the model number for
                     // item 0.
                     _task.DataRD[strKey] = (short)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
 
                     // A valid reply from a model not in this list still counts as a miss, and the
                     // search goes on.
-                    if (_task.DataRD[strKey] == (int)GlobalDefine.ModelStatus.QTC61 ||
-                            _task.DataRD[strKey] == (int)GlobalDefine.ModelStatus.QTC61_MS ||
+                    if (_task.DataRD[strKey] == _task.QTCPRSNo ||
+                            _task.DataRD[strKey] == _task.QTCPRSNo_USB ||
                             _task.DataRD[strKey] == _task.QTCPRSNo_Spec ||
-                            _task.DataRD[strKey] == (int)GlobalDefine.ModelStatus.QTC1001 ||
+                            _task.DataRD[strKey] == _task.QTCPRSNo_USB_Spec ||
                             _task.DataRD[strKey] == _task.QTCPRSNo_R ||
                             _task.DataRD[strKey] == _task.QTCPRSNo_USB_R ||
                             _task.DataRD[strKey] == _task.QTCPRSNo_QAM ||
@@ -388,7 +388,7 @@ namespace JALDETRO
                 }
 
                 //error
-                if (cst >= Ecst.past)
+                if (cst >= Ecst._NonCmd)
                 {
                     rBln = true;
                     return rBln;
@@ -399,7 +399,7 @@ namespace JALDETRO
             {
             }
 
-            // Also reached with false when cst is neither OK nor at or above Ecst.past, or when an
+            // Also reached with false when cst is neither OK nor at or above Ecst._NonCmd, or when an
             // exception was swallowed; the caller then stops the search.
             return rBln;
         }

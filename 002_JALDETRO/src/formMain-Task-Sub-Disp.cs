@@ -2,9 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.VisualBasic;
 using System.Media;
-using STControl;
-using SwpHWControl;
-using Comm=ShinkoCalc.CommConstants;
 
 namespace JALDETRO
 {

@@ -11,8 +11,6 @@ using System.IO;
 using System.Resources;
 
 using Microsoft.Win32;
-using DranoTor.User;
-using DranoTor.Sv;
 
 
 namespace JALDETRO
@@ -423,14 +421,14 @@ namespace JALDETRO
                 // the unit is offline, the menu therefore shows a choice that was never written to
                 // the unit.
                 if (_task.RDFStat != ERDFs._QTCFile) return;
-                if (_task.OnlineStat != OnlineStatus.online) return;   // オンライン以外
+                if (_task.OnlineStat != OnlineStatus._Online) return;   // オンライン以外
 
                 int iNode = _task.OCK.ConnectNo;
                 ushort Bank0 = 0;
                 ushort AdrTop = 152;
                 ushort AdrBtm = 0;
                 // The value is padded to four digits: here "0000", and "0001" in the N handler.
-                string SendData = DranoTor.API.Right("0000" + 0, 4);
+                string SendData = API.Right("0000" + 0, 4);
 
                 // The write goes to address 152 of bank 0 on the node currently connected.
                 _task.Sendcomm.OneItemWrite(iNode, AdrTop, Bank0, AdrBtm, 0, SendData, true, true);
@@ -444,14 +442,14 @@ namespace JALDETRO
                 this.HostclearYToolStripMenuItem.Checked = false;
 
                 if (_task.RDFStat != ERDFs._QTCFile) return;
-                if (_task.OnlineStat != OnlineStatus.online) return;   // オンライン以外
+                if (_task.OnlineStat != OnlineStatus._Online) return;   // オンライン以外
 
                 int iNode = _task.OCK.ConnectNo;
                 ushort Bank0 = 0;
                 ushort AdrTop = 152;
                 ushort AdrBtm = 0;
                 // Padded to four digits, this gives "0001".
-                string SendData = DranoTor.API.Right("0000" + 1, 4);
+                string SendData = API.Right("0000" + 1, 4);
 
                 _task.Sendcomm.OneItemWrite(iNode, AdrTop, Bank0, AdrBtm, 0, SendData, true, true);
             }
@@ -464,7 +462,7 @@ namespace JALDETRO
                 this.USBnoClearNToolStripMenuItem1.Checked = false;
 
                 if (_task.RDFStat != ERDFs._QTCFile) return;
-                if (_task.OnlineStat != OnlineStatus.online) return;   // オンライン以外
+                if (_task.OnlineStat != OnlineStatus._Online) return;   // オンライン以外
 
                 int iNode = _task.OCK.ConnectNo;
                 ushort Bank0 = 0;
@@ -472,7 +470,7 @@ namespace JALDETRO
                 // write is the same.
                 ushort AdrTop = 153;
                 ushort AdrBtm = 0;
-                string SendData = DranoTor.API.Right("0000" + 0, 4);
+                string SendData = API.Right("0000" + 0, 4);
 
                 _task.Sendcomm.OneItemWrite(iNode, AdrTop, Bank0, AdrBtm, 0, SendData, true, true);
             }
@@ -485,13 +483,13 @@ namespace JALDETRO
                 this.USBclearYToolStripMenuItem1.Checked = false;
 
                 if (_task.RDFStat != ERDFs._QTCFile) return;
-                if (_task.OnlineStat != OnlineStatus.online) return;   // オンライン以外
+                if (_task.OnlineStat != OnlineStatus._Online) return;   // オンライン以外
 
                 int iNode = _task.OCK.ConnectNo;
                 ushort Bank0 = 0;
                 ushort AdrTop = 153;
                 ushort AdrBtm = 0;
-                string SendData = DranoTor.API.Right("0000" + 1, 4);
+                string SendData = API.Right("0000" + 1, 4);
 
                 _task.Sendcomm.OneItemWrite(iNode, AdrTop, Bank0, AdrBtm, 0, SendData, true, true);
             }

@@ -392,7 +392,7 @@ namespace JALDETRO
                                 // NON → OFF に仕様変更(2012.12.14)
                                 switch (_task.OnlineStat)
                                 {
-                                    case EOnlineStat.DSM_OPENFILE:
+                                    case OnlineStatus._Offline:
                                         SetOnlineSafe(chInf[baseIndex + 0], false);   //PV
                                         SetOnlineSafe(chInf[baseIndex + 1], false);   //RA
                                         SetOnlineSafe(chInf[baseIndex + 2], false);   //FA
@@ -609,7 +609,7 @@ namespace JALDETRO
             // dialog opens. Answering No leaves everything unchanged.
             if (_task._SIFSettingDlg.Visible == false)
             {
-                if (_task.OnlineStat == EOnlineStat.DSM_OPENFILE)
+                if (_task.OnlineStat == OnlineStatus._Online)
                 {
                     string strMes = JALDETRO.Properties.Resources.msg185;
                     string strTitle = JALDETRO.Properties.Resources.msg000;
@@ -639,14 +639,14 @@ namespace JALDETRO
             bool isQTC1Exist = false;
             // In online mode the port is closed both before and after the version check. The
             // update dialog therefore always starts with the port closed and ComPortOpen false.
-            if (_task.OnlineStat != EOnlineStat.DSM_OPENFILE)
+            if (_task.OnlineStat != OnlineStatus._Offline)
             {
                 if (_task.QTCCom != null)
                 {
                     _task.QTCCom.PortClose();
                     _task.ComPortOpen = false;
                 }
-                if (_task.Sendcomm.QTC1VersionChk(1) == (ushort)Cmn.DEV_TYPE.QTC1)
+                if (_task.Sendcomm.QTC1VersionChk(1) == (ushort)TaskMgr.QTC1VersionCheck._OK)
                 {
                     isQTC1Exist = true;
                 }
@@ -682,7 +682,7 @@ namespace JALDETRO
             bool isQTC1Exist = false;
             // The flag is true only when a file of the QTC type is open. When online it is always
             // false.
-            if ((_task.RDFStat == ERDFs._QTCFile) && (_task.OnlineStat == EOnlineStat.DSM_OPENFILE))
+            if ((_task.RDFStat == ERDFs._QTCFile) && (_task.OnlineStat == OnlineStatus._Offline))
             {
                 isQTC1Exist = true;
             }

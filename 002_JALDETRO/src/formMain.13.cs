@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Media;
 using DranoTor;
-using ShinkoInformationRead;
-using ShinkoGraphDisp;
 using JALDETRO.Properties;
 using System.Net.Sockets;
 using System.Diagnostics;
@@ -81,7 +79,7 @@ namespace JALDETRO
                     // is Offline. Otherwise a changed value is neither sent nor reset.
                     if (_task.RDFStat == ERDFs._QTCFile)
                     {
-                        if (_task.OnlineStat == OnDevice.Offline)
+                        if (_task.OnlineStat == OnlineStatus._Offline)
                         {
                             uint Hi, Low;
                             // Only commands 148 and 150 are written. Their low words go to 149 and
@@ -326,7 +324,7 @@ namespace JALDETRO
 
             // Clearing is offered only in the same Offline and QTC file state that grid writes
             // need.
-            if (_task.OnlineStat == OnDevice.Offline && _task.RDFStat == ERDFs._QTCFile)
+            if (_task.OnlineStat == OnlineStatus._Offline && _task.RDFStat == ERDFs._QTCFile)
             {
                 strMsg = JALDETRO.Properties.Resources.msg166;
                 strCap = JALDETRO.Properties.Resources.msg000;
@@ -424,7 +422,7 @@ namespace JALDETRO
                 _task.QTCCom.TimeOut = 3000 + _task.DeviceTimeout;
                 szRecv = _task.Sendcomm.WriteDT(szAddr, szData, szCommand, (short)3);
                 Ecst err = _task.ComErrMk(nClient, szRecv);
-                if (err == Ecst.normal)
+                if (err == Ecst._OK)
                 {
                     _task.QTCCom.TimeOut = TimeOut;
                 }

@@ -208,7 +208,7 @@ namespace JALDETRO
                     DataRDTypeUpdate();
                     Datagridview1_koushin(i);
 
-                    if (_task.OnlineStat == EOnlineStat._Online)
+                    if (_task.OnlineStat == OnlineStatus._Online)
                     {
                         // The item under this key is used as a marker. If its data is empty, or
                         // the port is closed, cells that cannot be set for this model or version
@@ -233,7 +233,7 @@ namespace JALDETRO
             // Branch order matters. The Spec text for group 1 while online takes precedence over
             // the per-model texts, and the per-model texts take precedence over the group 4
             // version split.
-            if (_task.SelectedNodeNo == 1 && _task.OnlineStat == EOnlineStat._Online && _task.QTC1SpecFlg)
+            if (_task.SelectedNodeNo == 1 && _task.OnlineStat == OnlineStatus._Online && _task.QTC1SpecFlg)
             {
                 // The key is built from the two-digit group number. For example, num 1 gives
                 // "KmkExplain_Group01_00_Spec". GetString returns null if the key is missing.

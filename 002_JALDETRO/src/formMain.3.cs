@@ -9,7 +9,6 @@ using System.Resources;
 
 using ShinkoTechChart;
 using Microsoft.VisualBasic;
-using ShinkoComm;
 using TenKeyLibrary;
 
 namespace JALDETRO
@@ -88,7 +87,7 @@ namespace JALDETRO
                                             // Offline, the stored values are shown. Online, rows 0
                                             // to 4 are left blank and only rows 5 and up get
                                             // values.
-                                            if (_task.OnlineStat == false)
+                                            if (_task.OnlineStat != OnlineStatus._Online)
                                             {
                                                 // 工番・型式は符号なし
                                                 if (((i == 2) || (i == 3)))
@@ -205,7 +204,7 @@ namespace JALDETRO
 
                                             // Offline, all four columns use unsigned formatting.
                                             // Online, every row of this group is blanked.
-                                            if (_task.OnlineStat == false)
+                                            if (_task.OnlineStat != OnlineStatus._Online)
                                             {
                                                 this.dataGridView1[1, i].Value = _task.MakeText_UnsignedNumber(1, nowComNo, 1);
                                                 this.dataGridView1[2, i].Value = _task.MakeText_UnsignedNumber(2, nowComNo, 2);
@@ -266,7 +265,7 @@ namespace JALDETRO
 
                                                 // Online, every non-combo row of this group is
                                                 // blanked. Offline, each row gets its own formatter.
-                                                if (_task.OnlineStat == false)
+                                                if (_task.OnlineStat != OnlineStatus._Online)
                                                 {
                                                     if (i == 0)
                                                     {
@@ -379,7 +378,7 @@ namespace JALDETRO
                                         {
                                             UInt16 nowComNo = (UInt16)_task.GetComNoFromDatagridviewcell(Nodenum, i, 0);
 
-                                            if (_task.OnlineStat == false)
+                                            if (_task.OnlineStat != OnlineStatus._Online)
                                             {
                                                 // 工番・型式は符号なし
                                                 if ((i == 2) || (i == 3))
@@ -480,7 +479,7 @@ namespace JALDETRO
                                         {
                                             UInt16 nowComNo = (UInt16)_task.GetComNoFromDatagridviewcell(Nodenum, i, 0);
 
-                                            if (_task.OnlineStat == false)
+                                            if (_task.OnlineStat != OnlineStatus._Online)
                                             {
                                                 this.dataGridView1[1, i].Value = _task.MakeText_UnsignedNumber(1, nowComNo, 1);
                                                 this.dataGridView1[2, i].Value = _task.MakeText_UnsignedNumber(2, nowComNo, 2);
@@ -539,7 +538,7 @@ namespace JALDETRO
                                             {
                                                 UInt16 nowComNo = (UInt16)_task.GetComNoFromDatagridviewcell(Nodenum, i, 0);
 
-                                                if (_task.OnlineStat == false)
+                                                if (_task.OnlineStat != OnlineStatus._Online)
                                                 {
                                                     if (i == 0)
                                                     {
@@ -628,7 +627,7 @@ namespace JALDETRO
                                         //データグリッドビューに列名を表示 
 
                                         //データグリッドビューに表示(機能なしはｵﾌﾗｲﾝのﾊﾟﾗﾒｰﾀﾊﾞﾘｭｰを設定)
-                                        if (_task.OnlineStat == false)
+                                        if (_task.OnlineStat != OnlineStatus._Online)
                                         {
                                             for (Int16 i = 0; i < _task.GroupNodekmkNo[Nodenum]; i++)
                                             {
@@ -771,7 +770,7 @@ namespace JALDETRO
                                             // The first relay combo offers three items only when
                                             // offline with QTC1SpecFlg set. Otherwise it offers
                                             // two.
-                                            if ((_task.OnlineStat == false) && (_task.QTC1SpecFlg == true))
+                                            if ((_task.OnlineStat != OnlineStatus._Online) && (_task.QTC1SpecFlg == true))
                                             {
                                                 CreateComboboxItem(3, "Select_Main_OutOnOff_", 0, nowComNo, true, false);
                                             }
@@ -795,7 +794,7 @@ namespace JALDETRO
                                         }
 
                                         //データグリッドビュー使用可能判定
-                                        if (_task.OnlineStat == false)
+                                        if (_task.OnlineStat != OnlineStatus._Online)
                                         {
                                             //パラメータの読み出し設定無効判定
                                             if (dataGridView1.ReadOnly == true)
@@ -1641,7 +1640,7 @@ namespace JALDETRO
 
                                         // Offline, every row uses unsigned formatting. Online,
                                         // every row is blanked.
-                                        if (_task.OnlineStat == false)
+                                        if (_task.OnlineStat != OnlineStatus._Online)
                                         {
                                             for (Int16 i = 0; i < _task.GroupNodekmkNo[Nodenum]; i++)
                                             {
@@ -1698,7 +1697,7 @@ namespace JALDETRO
                                         }
 
                                         //データグリッドビューに表示(機能なしはｵﾌﾗｲﾝのﾊﾟﾗﾒｰﾀﾊﾞﾘｭｰを設定)
-                                        if (_task.OnlineStat == false)
+                                        if (_task.OnlineStat != OnlineStatus._Online)
                                         {
                                             for (Int16 i = 0; i < _task.GroupNodekmkNo[Nodenum]; i++)
                                             {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Resources;
 
-using ShinkoComm;
 
 namespace JALDETRO
 {

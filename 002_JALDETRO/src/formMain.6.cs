@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ShinkoComm;
 using ShinkoTechChart;
 using System.Threading;
 using System.IO;
@@ -312,7 +311,7 @@ namespace JALDETRO
                     {
                         aa = rm.GetString(string.Format(ResourceText + "01"));
                     }
-                    else if (_task.OnlineStat == OnlineStatusFlag.ON &&
+                    else if (_task.OnlineStat == OnlineStatus._Online &&
                         RowIndex == 0 &&
                         _task.QTC1SpecFlg == true)
                     {
@@ -469,7 +468,7 @@ namespace JALDETRO
 
             bool setflg;
             // While online the link settings are locked; they can only be changed offline.
-            if (_task.OnlineStat == OnlineStatusFlag.ON)
+            if (_task.OnlineStat == OnlineStatus._Online)
                 setflg = false;
             else
                 setflg = true;

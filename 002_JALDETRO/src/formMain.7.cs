@@ -12,12 +12,6 @@ namespace JALDETRO
     public partial class formMain : Form
     {
 
-        //タスクマネージャのスレッド定義
-        private TaskMgr _task;
-
-        //NJ用トレンドチャートのスレッド定義
-        public formSubDisp_TRS _trsDlg;
-
         //******************************************
         //データグリッド入力確認関数()
         //******************************************

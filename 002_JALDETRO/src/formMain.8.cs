@@ -79,7 +79,7 @@ namespace JALDETRO
 				// optional suffix. For example, node 4, row 2 on a QTC2 gives
 				// "KmkExplain_Group04_02_QTC2". The branch order matters: the Spec, R, QAM and QHM
 				// suffixes win before any version check.
-				if ((_task.SelectedNodeNo == 1 && _task.OnlineStat == TaskMgr.OnlineStatus.NONE) && (irow == 0) && _task.QTC1SpecFlg)
+				if ((_task.SelectedNodeNo == 1 && _task.OnlineStat == OnlineStatus._Offline) && (irow == 0) && _task.QTC1SpecFlg)
 				{
 					this.richTextBox1.Text = expl.GetString(string.Format("KmkExplain_Group" + _task.SelectedNodeNo.ToString("00") + "_" + irow.ToString("00") + "_Spec"));
 				}
@@ -239,7 +239,7 @@ namespace JALDETRO
 
 					// Offline, nothing opens while the data for strKey is marked empty or while
 					// the port is closed.
-					if (_task.OnlineStat == TaskMgr.OnlineStatus.NONE) //オフライン
+					if (_task.OnlineStat == OnlineStatus._Offline) //オフライン
 					{
 						if (_task.DataEmpty[strKey] == true)//要求
 						{
@@ -258,7 +258,7 @@ namespace JALDETRO
 					{
 						// On QAM/QHM, offline, node 0, rows 2 and 3 open the status flag dialog
 						// instead of an editor.
-						if ((_task.OnlineStat == TaskMgr.OnlineStatus.NONE) && (_task.SelectedNodeNo == 0))
+						if ((_task.OnlineStat == OnlineStatus._Offline) && (_task.SelectedNodeNo == 0))
 						{
 							if (irow == 2 || irow == 3)
 							{
@@ -342,7 +342,7 @@ namespace JALDETRO
 										this._StatusFlgDlg.LoadProc();
 										this._StatusFlgDlg.BringToFront();
 									}
-									else if (_task.OnlineStat == TaskMgr.OnlineStatus.NONE)
+									else if (_task.OnlineStat == OnlineStatus._Offline)
 									{
 										// Any type other than 0 limits the dialog to columns below
 										// 3.
@@ -541,7 +541,7 @@ namespace JALDETRO
 										dpno_set = (ushort)((irow - 9) / 2);
 										// When the timer setting read for this column is below 10,
 										// the cell is not edited.
-										if (_task.DataRD[Common.GetDicKey((int)timaddress[dpno_set], icol)] < 10)
+										if (_task.DataRD[Common.GetDicKey(timaddress[dpno_set], icol)] < 10)
 										{
 											// MH
 											return;
@@ -558,7 +558,7 @@ namespace JALDETRO
 							case 11:	//HM-PW
 
 								// Node 11 edits only rows 3 and 4, and only offline.
-								if ((irow == 3 || irow == 4) && _task.OnlineStat == TaskMgr.OnlineStatus.NONE)
+								if ((irow == 3 || irow == 4) && _task.OnlineStat == OnlineStatus._Offline)
 								{
 									ushort ReadKmk;
 									
@@ -758,7 +758,7 @@ namespace JALDETRO
 
 					}
 					else
-								if (_task.QTCType != QTC1Device._QAM && _task.QTCType != QTC1Device._QHM && _task.OnlineStat != TaskMgr.OnlineStatus.NONE && _task.SelectedNodeNo == 1)
+								if (_task.QTCType != QTC1Device._QAM && _task.QTCType != QTC1Device._QHM && _task.OnlineStat != OnlineStatus._Offline && _task.SelectedNodeNo == 1)
 								{
 									// Reached only for combo box cells on node 1 while online, for
 									// types other than QAM/QHM. R types allow column 3 and up only

@@ -4,15 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using JALDETRO;
-using STCommon;
-using STCommon.Communication;
-using STCommon.Data;
-using STCommon.Log;
-using STCommon.STControl.NumericText;
-using STCommon.STControl.STLabel;
-using STCommon.Try;
-using STCommon.View;
-using STControl_Ex;
 
 using System.Drawing;
 using System.Reflection;
@@ -174,7 +165,7 @@ namespace JALDETRO
                                 // the channel state off; QTCR units skip this check.
                                 if ((_task.QTCType != QTC1Device._QHM) && (_task.QTCType != QTC1Device._QAM) && (nCom == 0x0007) && (_task.QTCType != QTC1Device._QTCR))
                                 {
-                                    if ((int)(_task.QTC42Ver) == (int)QTC2_42_Version._V1_0_0 && _task.Mon1_StateFlag[nCh - 1].BitOFFCheck(1))
+                                    if ((int)(_task.QTC42Ver) == (int)QTC1DeviceVer._QTC42_BeforeV200 && _task.Mon1_StateFlag[nCh - 1].BitOFFCheck(1))
                                     {
                                         _task.DictionaryCopy(_task.DataTemporary, _task.DataRD, _task.GetItemList(EListType._AllRD, 0));
                                         if (nCh == 0)
@@ -203,7 +194,7 @@ namespace JALDETRO
                                     else
                                     { nco = nCh; }
 
-                                    if (!(_task.Mon1_StateFlag[nco - 1].BitONCheck(1)) || _task.RDFStat != ERDFs._QTCFile || _task.OnlineStat != ONLINE_STATE._Online)
+                                    if (!(_task.Mon1_StateFlag[nco - 1].BitONCheck(1)) || _task.RDFStat != ERDFs._QTCFile || _task.OnlineStat != OnlineStatus._Online)
                                     {
                                         _task.DictionaryCopy(_task.DataTemporary, _task.DataRD, _task.GetItemList(EListType._AllRD, 0));
                                         if (nCh == 0)
@@ -239,7 +230,7 @@ namespace JALDETRO
                                         else
                                             nco = nCh;
 
-                                        if ((_task.RDFStat == ERDFs._QTCFile) && (_task.OnlineStat == ONLINE_STATE._Online))
+                                        if ((_task.RDFStat == ERDFs._QTCFile) && (_task.OnlineStat == OnlineStatus._Online))
                                         {
                                             if (_task.Mon1_StateFlag[(nco) - 1].BitONCheck(1))
                                             {
@@ -292,7 +283,7 @@ namespace JALDETRO
                                                 return;
                                             }
                                         }
-                                        else if (_task.DataRD[Common.GetDicKey(0x0004, nco)] == (ushort)(ComParameter._ON))
+                                        else if (_task.DataRD[Common.GetDicKey(0x0004, nco)] == (ushort)(1))
                                         {
                                             switch (nCom)
                                             {
@@ -319,7 +310,7 @@ namespace JALDETRO
                                 // Online on the unit's own data the choice is written straight to
                                 // the unit; in every other state it is kept only in the offline
                                 // dictionaries.
-                                if (_task.RDFStat == ERDFs._QTCFile && _task.OnlineStat == ONLINE_STATE._Online)
+                                if (_task.RDFStat == ERDFs._QTCFile && _task.OnlineStat == OnlineStatus._Online)
                                 {
                                     if (nCom == 0x0056)
                                     {
@@ -571,11 +562,11 @@ namespace JALDETRO
             // _NotDefined ends the upload.
             switch (_task.Sendcomm.ConnectChk_WhenOfflining((int)(999)))
             {
-                case (int)ComAnswer._TimeOut:
+                case (int)TaskMgr.CheckPRS._ERR:
                     MessageBox.Show(Properties.Resources.msg043, Properties.Resources.msg000, MessageBoxButtons.OK);
                     return;
                 // A wrong answer closes the open port so the next attempt reconnects from scratch.
-                case (int)ComAnswer._WrongAnswer:
+                case (int)TaskMgr.CheckPRS._Data:
                     MessageBox.Show(Properties.Resources.msg160, Properties.Resources.msg000, MessageBoxButtons.OK);
                     if (_task.QTCCom != null && _task.ComPortOpen == true)
                     {
@@ -583,7 +574,7 @@ namespace JALDETRO
                         _task.ComPortOpen = false;
                     }
                     return;
-                case (int)ComAnswer._NotDefined:
+                case (int)TaskMgr.CheckPRS._OK:
                     // When the connected model differs from the one being edited, unsaved screen
                     // or copied settings prompt first; answering No cancels, otherwise the data is
                     // reset to the new model's defaults before uploading.
@@ -632,7 +623,7 @@ namespace JALDETRO
                     {
                         // Same model but a different QTC2 firmware version only asks about saving;
                         // either answer continues with the upload.
-                        if (_task.QTCType == QTC1Device._QTC2 || _task.QTCType == QTC1Device._QTC2VS)
+                        if (_task.QTCType == QTC1Device._QTC2 || _task.QTCType == QTC1Device._QTC4)
                         {
                             if (_task.QTC42Ver_CheckFlg != _task.QTC42Ver)
                             {
@@ -681,10 +672,10 @@ namespace JALDETRO
         {
             switch (_task.Sendcomm.ConnectChk_WhenOfflining((int)(999)))
             {
-                case (int)ComAnswer._TimeOut:
+                case (int)TaskMgr.CheckPRS._ERR:
                     MessageBox.Show(Properties.Resources.msg043, Properties.Resources.msg000, MessageBoxButtons.OK);
                     return;
-                case (int)ComAnswer._WrongAnswer:
+                case (int)TaskMgr.CheckPRS._Data:
                     MessageBox.Show(Properties.Resources.msg160, Properties.Resources.msg000, MessageBoxButtons.OK);
                     if (_task.QTCCom != null && _task.ComPortOpen == true)
                     {
@@ -692,7 +683,7 @@ namespace JALDETRO
                         _task.ComPortOpen = false;
                     }
                     return;
-                case (int)ComAnswer._NotDefined:
+                case (int)TaskMgr.CheckPRS._OK:
                     // Download is refused outright when the connected model differs, since the
                     // settings belong to another model.
                     if (_task.QTCType_CheckFlg != _task.QTCType)

@@ -366,7 +366,7 @@ namespace JALDETRO
 			// status fields below start offline and are raised only if the upload succeeds.
 			ECState state = initialProc();
 			_task.OCK.MainSelectEqNo = _task.OCK.ConnectNo;
-			ushort connectNo = _task.OCK.ConnectNo;
+			ushort connectNo = (ushort)_task.OCK.ConnectNo;
 			_task.ReadStat = false;
 			_task.RDFStat = ERDFs._NoneFile;
 			_task.OnlineStat = OnlineStatus._Offline;
@@ -410,7 +410,7 @@ namespace JALDETRO
 					_task.UploadComunicationError = false;
 					// Waits on the UI thread for the read thread, updating progress every 100 ms;
 					// DoEvents keeps the dialog painting and lets a forced end be noticed.
-					while (_task.ThreadReadState == EThreadState.Busy)
+					while (_task.ThreadReadState == EThreadState.Processing)
 					{
 						if (_task.ForceEnd)
 						{
@@ -720,7 +720,7 @@ namespace JALDETRO
 				bool portOk = _task.ComHandleChk(_task.OCK.Com.Port);
 				if (portOk)
 				{
-					ushort connectNo = _task.OCK.ConnectNo;
+					ushort connectNo = (ushort)_task.OCK.ConnectNo;
 					int checkResult = _task.Sendcomm.ConnectChk(connectNo);
 					// ConnectChk result 1 shows a message and closes the port, leaving connected
 					// false; result 2 is the answering device, whose number is queued in

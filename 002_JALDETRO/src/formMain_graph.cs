@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 using System.Reflection;
 using System.Windows.Forms;
-using Logger;
 
 using num = System.UInt16;
 using num32 = System.UInt32;
@@ -50,10 +49,10 @@ namespace JALDETRO
                 if((_task.QTCType != QTC1Device._QTCR) && (_task.QTC42Ver == QTC1DeviceVer._QTC42_Unknown)){
                     _task.QTC42Ver = QTC1DeviceVer._QTC42_FromV200;
                     switch (_task.SelectedNodeNo){
-                        case (short)nodekomk._komkInputSample:
-                        case (short)nodekomk._komkOutput:
-                        case (short)nodekomk._komkCH24:
-                        case (short)nodekomk._komkQTCProAbout:
+                        case (short)NodeName._Input:
+                        case (short)NodeName._Output:
+                        case (short)NodeName._DetailSet:
+                        case (short)NodeName._ProductAbout:
                             _task.SubDispUpdateReq = true;
                             _task.DispUpdateReq_CH2or4_TorD = true;
                             break;
@@ -162,10 +161,10 @@ namespace JALDETRO
                 if((_task.QTCType != QTC1Device._QTCR) && (_task.QTC42Ver == QTC1DeviceVer._QTC42_Unknown)){
                     _task.QTC42Ver = QTC1DeviceVer._QTC42_FromV200;
                     switch (_task.SelectedNodeNo){
-                        case (short)nodekomk._komkInputSample:
-                        case (short)nodekomk._komkOutput:
-                        case (short)nodekomk._komkCH24:
-                        case (short)nodekomk._komkQTCProAbout:
+                        case (short)NodeName._Input:
+                        case (short)NodeName._Output:
+                        case (short)NodeName._DetailSet:
+                        case (short)NodeName._ProductAbout:
                             _task.SubDispUpdateReq = true;
                             _task.DispUpdateReq_CH2or4_TorD = true;
                             break;
@@ -177,7 +176,7 @@ namespace JALDETRO
                 if(_task.QTC1SpecFlg){
                     _task.QTC1SpecFlg = false;
                     switch (_task.SelectedNodeNo){
-                        case (short)nodekomk._komkUnten:
+                        case (short)NodeName._Unten:
                             _task.SubDispUpdateReq = true;
                             _task.DispUpdateReq_CH2or4_TorD = true;
                             break;
@@ -231,11 +230,11 @@ namespace JALDETRO
                             chiled.Style.ForeColor = chiled.OwningColumn.DefaultCellStyle.ForeColor;
                             switch (Nodenum)
                             {
-                                case (short)nodekomk._komkInputSample:
+                                case (short)NodeName._Input:
                                     break;
-                                case (short)nodekomk._komkOutput:
+                                case (short)NodeName._Output:
                                     break;
-                                case (short)nodekomk._komkZentaiKansi:
+                                case (short)NodeName._Monitor:
                                     if (i == 1)
                                     {
                                         // With a single heater voltage (_SingleValtage), row 1 is
@@ -275,7 +274,7 @@ namespace JALDETRO
                                     // heater type.
                                     if (i > 5) { chiled.ReadOnly = false; }
                                     break;
-                                case (short)nodekomk._komkUnten:
+                                case (short)NodeName._Unten:
                                     // This compares against the literal 1, not the EHeaterType
                                     // constant the other branches use. When it matches, the whole
                                     // _komkUnten node is greyed out.
@@ -317,7 +316,7 @@ namespace JALDETRO
                                         }
                                     }
                                     break;
-                                case (short)nodekomk._komkControl:
+                                case (short)NodeName._Control:
                                     if (_task.HeaterTypeFlag == (int)EHeaterType._SingleValtage)
                                     {//加熱切換なし
                                         chiled.Style.BackColor = Color.LightGray;
@@ -331,7 +330,7 @@ namespace JALDETRO
                                         chiled.ReadOnly = false;
                                     }
                                     break;
-                                case (short)nodekomk._komkAlarm:
+                                case (short)NodeName._Alarm:
                                     chiled.Style.BackColor = chiled.OwningColumn.DefaultCellStyle.BackColor;
                                     chiled.Style.ForeColor = chiled.OwningColumn.DefaultCellStyle.ForeColor;
                                     // In the alarm node only channel 1 can be edited. Channels 2
@@ -364,7 +363,7 @@ namespace JALDETRO
                             // colours and (row 0, col 4) is greyed. In any other node, both (row
                             // 0, col 3) and (row 0, col 4) are greyed. All of these stay
                             // read-only.
-                            if ((j >= 3) && ((Nodenum != (short)nodekomk._komkZentaiKansi) || (i != 0) || (j != 3)))
+                            if ((j >= 3) && ((Nodenum != (short)NodeName._Monitor) || (i != 0) || (j != 3)))
                             {
                                 chiled.Style.BackColor = Color.LightGray;
                                 chiled.Style.ForeColor = Color.DarkGray;
@@ -375,11 +374,11 @@ namespace JALDETRO
                                 chiled.Style.ForeColor = chiled.OwningColumn.DefaultCellStyle.ForeColor;
                                 switch (Nodenum)
                                 {
-                                    case (short)nodekomk._komkInputSample:
+                                    case (short)NodeName._Input:
                                         break;
-                                    case (short)nodekomk._komkOutput:
+                                    case (short)NodeName._Output:
                                         break;
-                                    case (short)nodekomk._komkZentaiKansi:
+                                    case (short)NodeName._Monitor:
                                         // Row 1 only changes colour with the heater type. It stays
                                         // read-only either way.
                                         if (i == 1)
@@ -402,7 +401,7 @@ namespace JALDETRO
                                             chiled.ReadOnly = false;
                                         }
                                         break;
-                                    case (short)nodekomk._komkUnten:
+                                    case (short)NodeName._Unten:
                                         if (_task.HeaterTypeFlag == (int)EHeaterType._SingleValtage)
                                         {//加熱切換なし
                                             chiled.Style.BackColor = Color.LightGray;
@@ -416,10 +415,10 @@ namespace JALDETRO
                                             chiled.ReadOnly = false;
                                         }
                                         break;
-                                    case (short)nodekomk._komkControl://制御動作
+                                    case (short)NodeName._Control://制御動作
                                         chiled.ReadOnly = false;
                                         break;
-                                    case (short)nodekomk._komkAlarm:
+                                    case (short)NodeName._Alarm:
                                         chiled.Style.BackColor = chiled.OwningColumn.DefaultCellStyle.BackColor;
                                         chiled.Style.ForeColor = chiled.OwningColumn.DefaultCellStyle.ForeColor;
                                         if (j == 1)
@@ -451,7 +450,7 @@ namespace JALDETRO
                             {
                                 switch (Nodenum)
                                 {
-                                    case (short)nodekomk._komkZentaiKansi:
+                                    case (short)NodeName._Monitor:
                                         // Rows 0 to 8 of the overall monitor node are read-only.
                                         // Rows 9 and up can be edited.
                                         if (i >= 9)
@@ -463,11 +462,11 @@ namespace JALDETRO
                                             chiled.ReadOnly = true;
                                         }
                                         break;
-                                    case (short)nodekomk._komkUnten:
-                                    case (short)nodekomk._komkAlarm:
+                                    case (short)NodeName._Unten:
+                                    case (short)NodeName._Alarm:
                                         chiled.ReadOnly = false;
                                         break;
-                                    case (short)nodekomk._komkControl:
+                                    case (short)NodeName._Control:
                                         // Rows 8 to 11 can be edited only in the heating and
                                         // cooling columns. Rows 14 and 15 are always read-only,
                                         // and every other row can be edited.
@@ -492,7 +491,7 @@ namespace JALDETRO
                                             }
                                         }
                                         break;
-                                    case (short)nodekomk._komkInputSample:
+                                    case (short)NodeName._Input:
                                         // Row 1 locks only channels 2 and 4. Channels 1 and 3 keep
                                         // whatever ReadOnly they already had, because this branch
                                         // does not reset them.
@@ -508,7 +507,7 @@ namespace JALDETRO
                                             chiled.ReadOnly = false;
                                         }
                                         break;
-                                    case (short)nodekomk._komkOutput:
+                                    case (short)NodeName._Output:
                                         if ((i == 3) || (i == 4))
                                         {
                                             if ((j == (int)EHeatingCooling._heating) ||
@@ -523,7 +522,7 @@ namespace JALDETRO
                                             chiled.ReadOnly = false;
                                         }
                                         break;
-                                    case (short)nodekomk._komkCool:
+                                    case (short)NodeName._BasicSet:
                                         if (i == 1)
                                         {
                                             if ((j == 2) || (j == 4))
@@ -545,7 +544,7 @@ namespace JALDETRO
                                             chiled.ReadOnly = false;
                                         }
                                         break;
-                                    case (short)nodekomk._komkKmkSetting:
+                                    case (short)NodeName._Kakuchou:
                                         // Rows 2, 7 and 8 can be edited on every channel. Every
                                         // other row can be edited only in the heating column.
                                         if ((i == 2) || (i == 7) || (i == 8))
@@ -564,7 +563,7 @@ namespace JALDETRO
                                             }
                                         }
                                         break;
-                                    case (short)nodekomk._komkInputoption:
+                                    case (short)NodeName._Option:
                                         if (i == 1)
                                         {
                                             if (j == (int)EHeatingCooling._heating)
@@ -581,7 +580,7 @@ namespace JALDETRO
                                             chiled.ReadOnly = false;
                                         }
                                         break;
-                                    case (short)nodekomk._komkCH24:
+                                    case (short)NodeName._DetailSet:
                                         // Row 16 can be edited only in the heating column. Rows 2
                                         // and 3 (main and sub) can be edited in the heating and
                                         // cooling columns. Every other row can be edited on every
@@ -614,7 +613,7 @@ namespace JALDETRO
                                             }
                                         }
                                         break;
-                                    case (short)nodekomk._komkQTCProAbout:
+                                    case (short)NodeName._ProductAbout:
                                         // Only rows 3 and 4 (address and port) can be edited as
                                         // text. The combo boxes on rows 0 to 2 are handled in the
                                         // combo-box branch below.
@@ -637,11 +636,11 @@ namespace JALDETRO
                                 // Combo-box cells: always locked on the overall monitor node. On
                                 // _komkQTCProAbout only rows 0 to 2 can be edited. On every other
                                 // node they can be edited.
-                                if (Nodenum == (short)nodekomk._komkZentaiKansi)
+                                if (Nodenum == (short)NodeName._Monitor)
                                 {
                                     chiled.ReadOnly = true;
                                 }
-                                else if (Nodenum == (short)nodekomk._komkQTCProAbout)
+                                else if (Nodenum == (short)NodeName._ProductAbout)
                                 {
                                     if (i <= 2)
                                     {
@@ -674,7 +673,7 @@ namespace JALDETRO
             ResourceManager RM = JALDETRO.Properties.Resources.ResourceManager;
             switch (Nodenum)
             {
-                case (short)nodekomk._komkZentaiKansi://全体監視
+                case (short)NodeName._Monitor://全体監視
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -690,7 +689,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(0);
                     }
                     break;
-                case (short)nodekomk._komkUnten://運転
+                case (short)NodeName._Unten://運転
                     // This node does not re-enable a disabled grid. It only rebuilds the locks
                     // when offline.
                     if ((_task.OnlineStat == OnlineStatus._Offline) && (dataGridView1.ReadOnly == true))
@@ -700,7 +699,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(1);
                     }
                     break;
-                case (short)nodekomk._komkControl://制御動作
+                case (short)NodeName._Control://制御動作
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -712,7 +711,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(2);
                     }
                     break;
-                case (short)nodekomk._komkAlarm://警報
+                case (short)NodeName._Alarm://警報
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -724,7 +723,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(3);
                     }
                     break;
-                case (short)nodekomk._komkInputSample://入力サンプリング
+                case (short)NodeName._Input://入力サンプリング
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -736,7 +735,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(4);
                     }
                     break;
-                case (short)nodekomk._komkOutput://出力設定
+                case (short)NodeName._Output://出力設定
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -748,7 +747,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(5);
                     }
                     break;
-                case (short)nodekomk._komkCool://冷却制御
+                case (short)NodeName._BasicSet://冷却制御
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -760,7 +759,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(6);
                     }
                     break;
-                case (short)nodekomk._komkKmkSetting:
+                case (short)NodeName._Kakuchou:
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -772,7 +771,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(7);
                     }
                     break;
-                case (short)nodekomk._komkInputoption://入力オプション
+                case (short)NodeName._Option://入力オプション
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -784,7 +783,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(8);
                     }
                     break;
-                case (short)nodekomk._komkCH24:
+                case (short)NodeName._DetailSet:
                     if (dataGridView1.Enabled == false)
                     {
                         dataGridView1.Enabled = true;
@@ -796,7 +795,7 @@ namespace JALDETRO
                         SetDataGirdViewTextCellReadOnly(9);
                     }
                     break;
-                case (short)nodekomk._komkQTCProAbout:
+                case (short)NodeName._ProductAbout:
                     if ((_task.OnlineStat == OnlineStatus._Offline) && (dataGridView1.ReadOnly == true))
                     {
                         dataGridView1.Enabled = true;
@@ -880,15 +879,15 @@ namespace JALDETRO
                         _task.DispUpdateReq_CH2or4_TorD = false;
                         switch (_task.SelectedNodeNo)
                         {
-                            case (short)nodekomk._komkZentaiKansi://全体監視
-                            case (short)nodekomk._komkUnten://運転
-                            case (short)nodekomk._komkControl://制御動作
-                            case (short)nodekomk._komkAlarm://警報
-                            case (short)nodekomk._komkInputSample://入力サンプリング
-                            case (short)nodekomk._komkOutput://出力設定
-                            case (short)nodekomk._komkKmkSetting:
-                            case (short)nodekomk._komkCH24:
-                            case (short)nodekomk._komkQTCProAbout:
+                            case (short)NodeName._Monitor://全体監視
+                            case (short)NodeName._Unten://運転
+                            case (short)NodeName._Control://制御動作
+                            case (short)NodeName._Alarm://警報
+                            case (short)NodeName._Input://入力サンプリング
+                            case (short)NodeName._Output://出力設定
+                            case (short)NodeName._Kakuchou:
+                            case (short)NodeName._DetailSet:
+                            case (short)NodeName._ProductAbout:
                                 Datagridview1_koushin(_task.SelectedNodeNo);
                                 break;
                         }
@@ -896,40 +895,40 @@ namespace JALDETRO
                     this.Datagridview1_UpdateData(_task.SelectedNodeNo);
                     switch (_task.SelectedNodeNo)
                     {
-                        case (short)nodekomk._komkZentaiKansi:
+                        case (short)NodeName._Monitor:
                             this.CheckCellEnableMonitor();
                             break;
-                        case (short)nodekomk._komkUnten:
+                        case (short)NodeName._Unten:
                             this.CheckCellEnableUnten();
                             break;
-                        case (short)nodekomk._komkCH24:
+                        case (short)NodeName._DetailSet:
                             this.CheckCellEnableCH24();
                             break;
-                        case (short)nodekomk._komkInputSample:
+                        case (short)NodeName._Input:
                             this.CheckCellEnableInputSample();
                             break;
-                        case (short)nodekomk._komkInputoption:
+                        case (short)NodeName._Option:
                             this.CheckCellEnableOptionKmk();
                             break;
-                        case (short)nodekomk._komkCool:
+                        case (short)NodeName._BasicSet:
                             this.CheckCellEnableCoolingMode();
                             break;
-                        case (short)nodekomk._komkAlarm:
+                        case (short)NodeName._Alarm:
                             this.CheckCellEnableAlarm(_task.SelectedNodeNo);
                             break;
-                        case (short)nodekomk._komkOutput:
+                        case (short)NodeName._Output:
                             this.CheckCellEnableOutput();
                             break;
-                        case (short)nodekomk._komkControl:
+                        case (short)NodeName._Control:
                             this.CheckCellEnableControl();
                             break;
-                        case (short)nodekomk._komkKmkSetting:
+                        case (short)NodeName._Kakuchou:
                             this.CheckCellEnableKakuchou();
                             break;
-                        case (short)nodekomk._komkQTCProAbout:
+                        case (short)NodeName._ProductAbout:
                             this.CheckCellEnableQTCProAbout();
                             break;
-                        case (short)nodekomk._komkErrorHistory:
+                        case (short)NodeName._ErrorHistory:
                             this.CheckCellEnableErrorHistory();
                             break;
                         default:
@@ -938,7 +937,7 @@ namespace JALDETRO
 
                     // A pending SIF module number change on the first tab needs a second data
                     // update after the enable checks.
-                    if (tabControl1.SelectedIndex == 0 && _task.SelectedNodeNo == (short)nodekomk._komkKmkSetting && _task.UpdateSIFModuleNoFlg == true)
+                    if (tabControl1.SelectedIndex == 0 && _task.SelectedNodeNo == (short)NodeName._Kakuchou && _task.UpdateSIFModuleNoFlg == true)
                     {
                         Datagridview1_UpdateData(_task.SelectedNodeNo);
                         _task.UpdateSIFModuleNoFlg = false;
@@ -1005,7 +1004,7 @@ namespace JALDETRO
                 {
                     // Monitor-style nodes refresh their values on every tick while the first tab
                     // is active. _komkKmkSetting is listed twice, which has no effect.
-                    if (_task.SelectedNodeNo == (short)nodekomk._komkZentaiKansi || _task.SelectedNodeNo == (short)nodekomk._komkUnten || _task.SelectedNodeNo == (short)nodekomk._komkKmkSetting || _task.SelectedNodeNo == (short)nodekomk._komkErrorHistory || _task.SelectedNodeNo == (short)nodekomk._komkQTCProAbout || _task.SelectedNodeNo == (short)nodekomk._komkKmkSetting)
+                    if (_task.SelectedNodeNo == (short)NodeName._Monitor || _task.SelectedNodeNo == (short)NodeName._Unten || _task.SelectedNodeNo == (short)NodeName._Kakuchou || _task.SelectedNodeNo == (short)NodeName._ErrorHistory || _task.SelectedNodeNo == (short)NodeName._ProductAbout || _task.SelectedNodeNo == (short)NodeName._Kakuchou)
                     {
                         for (CH = 0; CH < 4; CH++)
                         {
@@ -1013,7 +1012,7 @@ namespace JALDETRO
                         }
                         if (tabControl1.SelectedIndex == 0)
                         {
-                            if (_task.SelectedNodeNo == (short)nodekomk._komkKmkSetting)
+                            if (_task.SelectedNodeNo == (short)NodeName._Kakuchou)
                             {
                                 if (_task.UpdateSIFModuleNoFlg == true)
                                 {
@@ -1044,22 +1043,22 @@ namespace JALDETRO
                             {
                                 // _komkInputoption and _komkCH24 can never reach this switch,
                                 // because of the node list in the outer if.
-                                case (short)nodekomk._komkInputoption:
-                                case (short)nodekomk._komkCH24://ACIなど使用停止画面での"異常"表記対応
+                                case (short)NodeName._Option:
+                                case (short)NodeName._DetailSet://ACIなど使用停止画面での"異常"表記対応
                                     break;
-                                case (short)nodekomk._komkZentaiKansi://全体監視
+                                case (short)NodeName._Monitor://全体監視
                                     this.CheckCellEnableMonitor();
                                     break;
-                                case (short)nodekomk._komkUnten://運転
+                                case (short)NodeName._Unten://運転
                                     this.CheckCellEnableUnten();
                                     break;
-                                case (short)nodekomk._komkQTCProAbout:
+                                case (short)NodeName._ProductAbout:
                                     this.CheckCellEnableQTCProAbout();
                                     break;
-                                case (short)nodekomk._komkKmkSetting:
+                                case (short)NodeName._Kakuchou:
                                     this.CheckCellEnableKakuchou();
                                     break;
-                                case (short)nodekomk._komkErrorHistory:
+                                case (short)NodeName._ErrorHistory:
                                     this.CheckCellEnableErrorHistory();
                                     break;
                                 default:
@@ -1067,13 +1066,13 @@ namespace JALDETRO
                             }
                         }
                     }
-                    else if (_task.SelectedNodeNo == (short)nodekomk._komkInputSample ||
-                        _task.SelectedNodeNo == (short)nodekomk._komkInputoption ||
-                        _task.SelectedNodeNo == (short)nodekomk._komkCool ||
-                        _task.SelectedNodeNo == (short)nodekomk._komkAlarm ||
-                        _task.SelectedNodeNo == (short)nodekomk._komkOutput ||
-                        _task.SelectedNodeNo == (short)nodekomk._komkControl ||
-                        _task.SelectedNodeNo == (short)nodekomk._komkCH24
+                    else if (_task.SelectedNodeNo == (short)NodeName._Input ||
+                        _task.SelectedNodeNo == (short)NodeName._Option ||
+                        _task.SelectedNodeNo == (short)NodeName._BasicSet ||
+                        _task.SelectedNodeNo == (short)NodeName._Alarm ||
+                        _task.SelectedNodeNo == (short)NodeName._Output ||
+                        _task.SelectedNodeNo == (short)NodeName._Control ||
+                        _task.SelectedNodeNo == (short)NodeName._DetailSet
                         )
                     {
                         // Setting nodes redraw values only when asked, but their cell enable
@@ -1093,29 +1092,29 @@ namespace JALDETRO
                             }
                             switch (_task.SelectedNodeNo)
                             {
-                                case (short)nodekomk._komkCH24:
+                                case (short)NodeName._DetailSet:
                                     this.CheckCellEnableCH24();
                                     break;
-                                case (short)nodekomk._komkInputSample://入力サンプリング
+                                case (short)NodeName._Input://入力サンプリング
                                     for (CH = 0; CH < 4; CH++)
                                     {
                                         _task.ParaCheck(CH);
                                     }
                                     this.CheckCellEnableInputSample();
                                     break;
-                                case (short)nodekomk._komkInputoption://入力オプション
+                                case (short)NodeName._Option://入力オプション
                                     this.CheckCellEnableOptionKmk();
                                     break;
-                                case (short)nodekomk._komkCool://冷却制御
+                                case (short)NodeName._BasicSet://冷却制御
                                     this.CheckCellEnableCoolingMode();
                                     break;
-                                case (short)nodekomk._komkAlarm://警報
+                                case (short)NodeName._Alarm://警報
                                     this.CheckCellEnableAlarm(_task.SelectedNodeNo);
                                     break;
-                                case (short)nodekomk._komkOutput://出力設定
+                                case (short)NodeName._Output://出力設定
                                     this.CheckCellEnableOutput();
                                     break;
-                                case (short)nodekomk._komkControl://制御動作
+                                case (short)NodeName._Control://制御動作
                                     this.CheckCellEnableControl();
                                     break;
                                 default:
@@ -1128,29 +1127,29 @@ namespace JALDETRO
                             {
                                 switch (_task.SelectedNodeNo)
                                 {
-                                    case (short)nodekomk._komkCH24:
+                                    case (short)NodeName._DetailSet:
                                         this.CheckCellEnableCH24();
                                         break;
-                                    case (short)nodekomk._komkInputSample://入力サンプリング
+                                    case (short)NodeName._Input://入力サンプリング
                                         for (CH = 0; CH < 4; CH++)
                                         {
                                             _task.ParaCheck(CH);
                                         }
                                         this.CheckCellEnableInputSample();
                                         break;
-                                    case (short)nodekomk._komkInputoption://入力オプション
+                                    case (short)NodeName._Option://入力オプション
                                         this.CheckCellEnableOptionKmk();
                                         break;
-                                    case (short)nodekomk._komkCool://冷却制御
+                                    case (short)NodeName._BasicSet://冷却制御
                                         this.CheckCellEnableCoolingMode();
                                         break;
-                                    case (short)nodekomk._komkAlarm://警報
+                                    case (short)NodeName._Alarm://警報
                                         this.CheckCellEnableAlarm(_task.SelectedNodeNo);
                                         break;
-                                    case (short)nodekomk._komkOutput://出力設定
+                                    case (short)NodeName._Output://出力設定
                                         this.CheckCellEnableOutput();
                                         break;
-                                    case (short)nodekomk._komkControl://制御動作
+                                    case (short)NodeName._Control://制御動作
                                         this.CheckCellEnableControl();
                                         break;
                                     default:

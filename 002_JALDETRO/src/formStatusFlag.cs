@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ShinkoTechChart;
-using Shinko.RKC.CommDLL.Object;
 using TenKeyLibrary;
 
 namespace JALDETRO

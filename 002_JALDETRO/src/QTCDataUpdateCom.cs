@@ -1,0 +1,198 @@
+using System;
+using System.IO.Ports;
+using System.Text;
+using System.Threading;
+
+namespace JALDETRO
+{
+    /// <summary>
+    /// Serial link used while the controller is in boot mode (firmware update).
+    /// A request is [Header][ByteNo][ByteNo-1 payload bytes][sum]: the payload is the hex text
+    /// szAddr + szData + szOther (whole byte pairs only, zero-padded to length), the sum is szSum
+    /// when given, otherwise the low byte of the sum of all bytes before it.
+    /// A reply is [Header][Count][Count bytes, the last one the sum] and is returned as upper-case
+    /// hex text, two digits per byte; "" when no valid reply came within TimeOut.
+    /// </summary>
+    public class QTCDataUpdateCom
+    {
+        private TaskMgr _task;
+        private SerialPort _port;
+
+        private string _portName = "COM1";
+        private string _speed = "9600";
+        private Parity _parity = Parity.None;
+        private string _dataBit = "8";
+        private StopBits _stopBit = StopBits.One;
+        private int _timeOut = 3000;
+        private short _sendWait = 0;
+
+        public QTCDataUpdateCom(TaskMgr task)
+        {
+            _task = task;
+        }
+
+        /// <summary>応答待ち時間 (ms)</summary>
+        public int TimeOut
+        {
+            get { return _timeOut; }
+            set { _timeOut = value; }
+        }
+
+        /// <summary>
+        /// 通信設定. Stores the settings and leaves the port closed; they take effect at PortOpen.
+        /// </summary>
+        public void QTCDataUpdate_LoadComSet(string Port, string Speed, Parity Parity, string Databit,
+                                             StopBits Stopbit, short Timeout, short Sendwait)
+        {
+            PortClose();
+            _portName = Port;
+            _speed = Speed;
+            _parity = Parity;
+            _dataBit = Databit;
+            _stopBit = Stopbit;
+            _timeOut = Timeout;
+            _sendWait = Sendwait;
+        }
+
+        /// <summary>
+        /// Opens the port; false when it cannot be opened.
+        /// </summary>
+        public bool PortOpen()
+        {
+            if (_port != null && _port.IsOpen)
+            {
+                return true;
+            }
+            try
+            {
+                _port = new SerialPort(_portName, int.Parse(_speed), _parity, int.Parse(_dataBit), _stopBit);
+                _port.Handshake = Handshake.None;
+                _port.Open();
+                return true;
+            }
+            catch (Exception)
+            {
+                _port = null;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Closes the port; does nothing when it is not open.
+        /// </summary>
+        public void PortClose()
+        {
+            SerialPort port = _port;
+            _port = null;
+            if (port == null)
+            {
+                return;
+            }
+            try
+            {
+                port.Close();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void RecvBufClear()
+        {
+            if (_port != null && _port.IsOpen)
+            {
+                _port.DiscardInBuffer();
+            }
+        }
+
+        public void SendBufClear()
+        {
+            if (_port != null && _port.IsOpen)
+            {
+                _port.DiscardOutBuffer();
+            }
+        }
+
+        /// <summary>
+        /// Sends one boot-mode frame and waits for its reply; sRtry is the number of attempts.
+        /// </summary>
+        public string RWComm(string Header, string ByteNo, string szAddr, string szData, string szOther, string szSum, short sRtry)
+        {
+            int count = Convert.ToInt32(ByteNo, 16);
+            string payload = szAddr + szData + szOther;
+            byte[] req = new byte[2 + count];
+            req[0] = Convert.ToByte(Header, 16);
+            req[1] = (byte)count;
+            for (int i = 0; i < count - 1 && i * 2 + 2 <= payload.Length; i++)
+            {
+                req[2 + i] = Convert.ToByte(payload.Substring(i * 2, 2), 16);
+            }
+            req[req.Length - 1] = (szSum != "") ? Convert.ToByte(szSum, 16) : Sum(req, req.Length - 1);
+
+            SerialPort port = _port;
+            for (int n = 0; n < Math.Max((short)1, sRtry); n++)
+            {
+                port.DiscardInBuffer();
+                if (_sendWait > 0)
+                {
+                    Thread.Sleep(_sendWait);
+                }
+                port.Write(req, 0, req.Length);
+
+                byte[] rcv = ReadReply(port);
+                if (rcv != null && rcv[0] == req[0] && rcv[rcv.Length - 1] == Sum(rcv, rcv.Length - 1))
+                {
+                    StringBuilder sb = new StringBuilder();
+                    foreach (byte b in rcv)
+                    {
+                        sb.Append(b.ToString("X2"));
+                    }
+                    return sb.ToString();
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Reads [Header][Count] and then Count bytes; null when TimeOut ms pass first.
+        /// </summary>
+        private byte[] ReadReply(SerialPort port)
+        {
+            DateTime limit = DateTime.Now.AddMilliseconds(_timeOut);
+            byte[] buf = new byte[2];
+            int len = 0;
+            while (len < buf.Length)
+            {
+                int rest = (int)(limit - DateTime.Now).TotalMilliseconds;
+                if (rest <= 0)
+                {
+                    return null;
+                }
+                port.ReadTimeout = rest;
+                try
+                {
+                    len += port.Read(buf, len, buf.Length - len);
+                }
+                catch (TimeoutException)
+                {
+                    return null;
+                }
+                if (len == 2 && buf.Length == 2)
+                {
+                    Array.Resize(ref buf, 2 + buf[1]);
+                }
+            }
+            return buf;
+        }
+
+        private static byte Sum(byte[] data, int len)
+        {
+            int sum = 0;
+            for (int i = 0; i < len; i++)
+            {
+                sum += data[i];
+            }
+            return (byte)sum;
+        }
+    }
+}
