@@ -66,6 +66,13 @@ namespace ShinkoTechChart
             _timer.Tick += timer_Tick;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _timer.Dispose();
+            base.Dispose(disposing);
+        }
+
         /// <summary>Starts or stops the periodic sampling.</summary>
         public void StartChart(bool run)
         {
