@@ -9,8 +9,9 @@
 //                   [--addr N] [--hw 0|1] [--ver HEX] [--dadr DadrQTC.dat]
 //
 // The register addresses and default values come from the program's DadrQTC.dat (the same file
-// and the same reading as TaskMgr.CreateFile): item n sits at register Kmk (column 1) and, for
-// items spaced 4 apart, at Kmk+1..Kmk+3 for channels 2-4; the default is the model's column.
+// and the same reading as TaskMgr.CreateFile): item n starts at register Kmk (column 1) and covers
+// the registers up to the next item's, at most 4 (channels 1-4); its default is in the model's
+// column (6: QTC1-4/2, 8: QTC1-R, 9: QAM1-4, 10: QHM1).
 using System;
 using System.Collections.Generic;
 using System.IO;
