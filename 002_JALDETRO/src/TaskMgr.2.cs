@@ -25,7 +25,7 @@ namespace JALDETRO
             // This sets the shared VersionDatPath as a side effect. The reset methods that run
             // later depend on it being set.
             string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+            string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
             VersionDatPath = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
             VersionDatFilePath_QHM = Path.Combine(VersionDatPath, "VersionInforQHM1.dat");
             // The default file is copied only when none exists, so a file already present for this
@@ -42,7 +42,7 @@ namespace JALDETRO
         public void CreateVersionDatFile_HardWare01()
         {
             string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+            string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
             VersionDatPath = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
             VersionDatFilePath_HardWare01 = Path.Combine(VersionDatPath, "VersionInforQTC1_HardWare01.dat");
             if (File.Exists(VersionDatFilePath_HardWare01) == false)
@@ -57,7 +57,7 @@ namespace JALDETRO
         public void CreateVersionDatFile_QAM_HardWare01()
         {
             string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+            string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
             VersionDatPath = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
             VersionDatFilePath_QAM_HardWare01 = Path.Combine(VersionDatPath, "VersionInforQAM1_HardWare01.dat");
             if (File.Exists(VersionDatFilePath_QAM_HardWare01) == false)
@@ -231,7 +231,7 @@ namespace JALDETRO
                 // The target layout mirrors the StartupPath source: a model folder, then a version
                 // folder, then the hex file.
                 string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+                string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
 
                 string szPath2 = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
                 string szPath3 = Path.Combine(szPath2, "QTC1 Software");
@@ -276,7 +276,7 @@ namespace JALDETRO
             try
             {
                 string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+                string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
 
                 string szPath2 = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
                 string szPath3 = Path.Combine(szPath2, "QTC1_R Software");
@@ -317,7 +317,7 @@ namespace JALDETRO
             try
             {
                 string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+                string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
 
                 string szPath2 = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
                 string szPath3 = Path.Combine(szPath2, "QTC1_HardWare01 Software");
@@ -358,7 +358,7 @@ namespace JALDETRO
             try
             {
                 string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+                string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
 
                 string szPath2 = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
                 string szPath3 = Path.Combine(szPath2, "QAM1_HardWare01 Software");
@@ -399,7 +399,7 @@ namespace JALDETRO
             try
             {
                 string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+                string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
 
                 string szPath2 = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
                 string szPath3 = Path.Combine(szPath2, "QAM1 Software");
@@ -440,7 +440,7 @@ namespace JALDETRO
             try
             {
                 string UserAppDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string szPath1 = Path.Combine(UserAppDataPath, "Sample Instruments");
+                string szPath1 = Path.Combine(UserAppDataPath, "TALVILIO LORBEVIO");
 
                 string szPath2 = Path.Combine(szPath1, "TELRELOR-QTC101M_V208");
                 string szPath3 = Path.Combine(szPath2, "QHM1 Software");

@@ -34,7 +34,7 @@ class Device
 
     static ushort[] regs = new ushort[0x10000];
     static ushort[] defaults = new ushort[0x10000];
-    static int addr = 1, hw = 0, prs, opt, ver, newVer, bootPrs, optReg, verReg;
+    static int held, addr = 1, hw = 0, prs, opt, ver, newVer, bootPrs, optReg, verReg;
     static bool bootMode = false;
     static MemoryStream image = new MemoryStream();
 
@@ -107,6 +107,7 @@ class Device
         {
             int next = starts.Find(a => a > kmk[n]);
             int span = (next > kmk[n]) ? Math.Min(4, next - kmk[n]) : 4;
+            held = Math.Max(held, kmk[n] + span);
             for (int k = 0; k < span && kmk[n] + k < 0x10000; k++)
             {
                 defaults[kmk[n] + k] = (ushort)skc[n];
@@ -158,7 +159,7 @@ class Device
         {
             case 0x03:
                 if (val < 1 || val > 125) return Exception(f[1], 0x03);
-                if (reg + val > 0x10000) return Exception(f[1], 0x02);
+                if (reg + val > held) return Exception(f[1], 0x02);
                 byte[] r = new byte[5 + 2 * val];
                 r[2] = (byte)(2 * val);
                 for (int i = 0; i < val; i++)
@@ -181,7 +182,7 @@ class Device
                 return Frame((byte[])f.Clone(), f[1]);
             case 0x10:
                 if (val < 1 || val > 123 || f[6] != 2 * val || f.Length != 9 + f[6]) return Exception(f[1], 0x03);
-                if (reg + val > 0x10000) return Exception(f[1], 0x02);
+                if (reg + val > held) return Exception(f[1], 0x02);
                 for (int i = 0; i < val; i++)
                 {
                     regs[reg + i] = (ushort)(f[7 + 2 * i] << 8 | f[8 + 2 * i]);

@@ -14,7 +14,44 @@ namespace JALDETRO.Tests
             string dir = Path.Combine(Path.GetTempPath(), "jaldetro-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            Environment.SetEnvironmentVariable("HOME", dir);
+            // The program reads its data files from the current folder (its own folder).
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // The test host is not the program's folder (Application.StartupPath), so the data files
+            // the program copies from there at its first start are put in place here.
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string f in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
+            {
+                string rel = f.Substring(bin.Length).TrimStart('/');
+                if (!rel.EndsWith(".dat") && !rel.Contains(" Software/")) continue;
+                string to = Path.Combine(SettingsFolder, rel);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to, true);
+            }
             return dir;
+        }
+
+        // A TaskMgr set up as formMain.initialProc does, with the port settings of ComXMLtoDevice.
+        public static TaskMgr NewTask(string port, int station = 1)
+        {
+            FreshAppData();
+            var task = new TaskMgr();
+            task.QTCCom = new DranoTor.STDComm();
+            task.OCK.Com.Port = port;
+            task.OCK.Com.Protocol = 3;
+            task.OCK.ConnectNo = station;
+            task.OCK.Com.Speed = "57600";
+            task.OCK.Com.Parity = System.IO.Ports.Parity.Even;
+            task.OCK.Com.Databit = "8";
+            task.OCK.Com.Stopbit = System.IO.Ports.StopBits.One;
+            task.OCK.Com.TimeOut = 1200;
+            task.OCK.Com.Sendwait = 0;
+            task.Live = true;
+            task.CreateFile();
+            task.CreateDictionary();
+            task.Protocol_Update(false);
+            task.LoadComSet(task.OCK.Com.Protocol, task.OCK.Com.Port, task.OCK.Com.Speed, task.OCK.Com.Parity, task.OCK.Com.Databit, task.OCK.Com.Stopbit, task.OCK.Com.TimeOut, task.OCK.Com.Sendwait);
+            return task;
         }
 
         public static string SettingsFolder =>
