@@ -44,6 +44,9 @@ namespace JALDETRO.Tests
             {
                 try { if (!p.HasExited) { p.Kill(); p.WaitForExit(3000); } } catch { }
             }
+            // socat killed this way leaves its links behind
+            foreach (var link in new[] { Port, devSide })
+                try { File.Delete(link); } catch { }
         }
     }
 }
