@@ -322,9 +322,9 @@ namespace JALDETRO
             string strCap;
             DialogResult result;
 
-            // Clearing is offered only in the same Offline and QTC file state that grid writes
+            // Clearing is offered only in the same online and QTC file state that grid writes
             // need.
-            if (_task.OnlineStat == OnlineStatus._Offline && _task.RDFStat == ERDFs._QTCFile)
+            if (_task.OnlineStat == OnlineStatus._Online && _task.RDFStat == ERDFs._QTCFile)
             {
                 strMsg = JALDETRO.Properties.Resources.msg166;
                 strCap = JALDETRO.Properties.Resources.msg000;
