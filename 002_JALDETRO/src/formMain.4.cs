@@ -508,9 +508,10 @@ namespace JALDETRO
                 string maxword = "";
                 foreach (string s in cb.Items)
                 {
-                    // A null item would be measured as an empty string; only the widest item that
+                    // A cell without its own font is measured with the grid's (Mono refuses a null font);
+                    // a null item would be measured as an empty string; only the widest item that
                     // is not blank sets the width.
-                    int newWidth = TextRenderer.MeasureText(s, cell.Style.Font).Width;
+                    int newWidth = TextRenderer.MeasureText(s, cell.Style.Font ?? cell.InheritedStyle.Font).Width;
                     if (newWidth > maxWidth)
                     {
                         maxWidth = newWidth;
