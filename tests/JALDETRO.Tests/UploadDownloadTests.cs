@@ -78,12 +78,12 @@ namespace JALDETRO.Tests
             }
         }
 
-        // The stand-in process held still for a while: the items sent meanwhile get no answer.
-        static void Stall(DeviceStandIn dev, int ms)
+        // The stand-in process held still until an item sent meanwhile has failed for want of an answer.
+        static void Stall(DeviceStandIn dev, System.Func<bool> failed)
         {
             int pid = Ui.Field<System.Diagnostics.Process>(dev, "device").Id;
             Signal("-STOP", pid);
-            Ui.Pump(ms);
+            Ui.WaitFor(failed, 30000);
             Signal("-CONT", pid);
         }
 
@@ -114,8 +114,8 @@ namespace JALDETRO.Tests
                 // Yes: the value is limited and written; the device stalls midway, so some items fail.
                 boxes.Answer = DialogResult.Yes;
                 Click(main, "downloadDToolStripMenuItem_Click");
-                Ui.Pump(4000);
-                Stall(dev, 6000);
+                Ui.Pump(2000);
+                Stall(dev, () => task.ComErrorNo > 0);
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(10000, ReadItem(task, 44, 1));
                 Assert.True(task.ComErrorNo > 0);
