@@ -32,4 +32,4 @@ sleep 1
 kill -0 $STANDIN || { cat "$RUN/device.log" >&2; exit 1; }
 
 cd "$OUT"
-LD_PRELOAD="$LIB" MONO_IOMAP=all mono JALDETRO.exe
+MONO_HELP_VIEWER="$ROOT/stubs/helpviewer.sh" LD_PRELOAD="$LIB" MONO_IOMAP=all mono JALDETRO.exe

@@ -1,0 +1,193 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JALDETRO.Tests
+{
+    // Jobs 17-23 of issue 9 (graph and logging, model change, SIF, firmware update, version
+    // information, help, print) and the data tables of issue 8.
+    public class ToolsTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        // Runs act once on the first open form of the given type (a modal dialog the program shows).
+        sealed class DialogDriver : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 200 };
+            public bool Done;
+            public DialogDriver(string typeName, Action<Form> act)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
+                    if (f == null || Done) return;
+                    Done = true;
+                    timer.Stop();
+                    act(f);
+                };
+                timer.Start();
+            }
+            public void Dispose() { timer.Stop(); timer.Dispose(); }
+        }
+
+        static void Click(object form, string item) => Ui.Field<ToolStripItem>(form, item).PerformClick();
+
+        static formMain StartOnline(DeviceStandIn dev, out TaskMgr task)
+        {
+            var main = Ui.StartMain(dev.Port);
+            task = Ui.Field<TaskMgr>(main, "_task");
+            var t = task;
+            Assert.True(Ui.WaitFor(() => t.OnlineStat == OnlineStatus._Online, 60000));
+            return main;
+        }
+
+        static string Nodes(TreeView tree) =>
+            string.Join("|", tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text));
+
+        static int? Raw(ShinkoTechChart.ChanelInfor ch) =>
+            (int?)typeof(ShinkoTechChart.ChanelInfor).GetField("RawValue", Any).GetValue(ch);
+
+        [Fact]
+        public void GraphTrendsLogsAndKeepsItsSettings()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4"))
+            using (new Ui.BoxAnswerer(DialogResult.Yes))
+            {
+                var main = StartOnline(dev, out var task);
+                var graph = Ui.Field<ShinkoTechChart.Graph>(main, "graph1");
+                var pv1 = graph.MyGraphSystemInfor.MySystemParamater.DeviceInforList[0].ChanelInforList[0];
+                Assert.True(Ui.WaitFor(() => Raw(pv1) == task.DataRD[Common.GetDicKey(100, 1)], 10000));
+
+                string logDir = Path.Combine(Ui.Field<string>(main, "JALDETROFolderPath"), "QTC1");
+                Func<string[]> rows = () => Directory.Exists(logDir) ? Directory.GetFiles(logDir, "*.csv").SelectMany(File.ReadAllLines).ToArray() : new string[0];
+                Click(main, "mnu_FileStop");
+                int before = rows().Length;
+                Click(main, "mnu_Start");
+                Assert.True(Ui.WaitFor(() => rows().Length >= before + 2, 10000));
+                Assert.StartsWith("Time,", rows().First(r => r.StartsWith("Time")));
+                Click(main, "mnu_FileStop");
+                Ui.Pump(1200);
+                int stopped = rows().Length;
+                Ui.Pump(2500);
+                Assert.Equal(stopped, rows().Length);
+
+                graph.MyGraphSystemInfor.MySystemParamater.Title = "trend under test";
+                string xml = Path.Combine(Ui.Field<string>(main, "AppDataPath"), "GraphSystemInfor.xml");
+                Ui.Close(main);
+                Assert.True(File.Exists(xml));
+                var again = new formMain();
+                again.Show();
+                Ui.Pump(500);
+                Assert.Equal("trend under test", Ui.Field<ShinkoTechChart.Graph>(again, "graph1").MyGraphSystemInfor.MySystemParamater.Title);
+                Ui.Close(again);
+            }
+        }
+
+        [Fact]
+        public void ModelChangeRebuildsLabelTreeGridAndGraph()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4", "--addr", "5"))
+            using (new Ui.BoxAnswerer(DialogResult.Yes))
+            {
+                var main = Ui.StartMain(dev.Port);
+                var task = Ui.Field<TaskMgr>(main, "_task");
+                Ui.Pump(3000);
+                var tree = Ui.Field<TreeView>(main, "treeView1");
+                string treeBefore = Nodes(tree);
+                var graphBefore = Ui.Field<ShinkoTechChart.Graph>(main, "graph1").MyGraphSystemInfor;
+                string codeBefore = null, codeAfter = null;
+                using (var d = new DialogDriver("formOptionSet", f =>
+                {
+                    var model = Ui.Field<TextBox>(f, "TxtModel");
+                    codeBefore = model.Text;
+                    Ui.Field<ComboBox>(f, "ModelSelectCmb").SelectedIndex = 3;
+                    codeAfter = model.Text;
+                    Ui.Field<Button>(f, "BtnChang").PerformClick();
+                }))
+                    Click(main, "modelChangeOToolStripMenuItem");
+                Assert.StartsWith("QTC1-4", codeBefore);
+                Assert.StartsWith("QAM1-4", codeAfter);
+                Assert.Equal(QTC1Device._QAM, task.QTCType);
+                Assert.True(Ui.WaitFor(() => Ui.Field<Label>(main, "lblQTC1TypeInfo").Text == "QAM1-4", 5000));
+                Assert.NotEqual(treeBefore, Nodes(tree));
+                Assert.Equal(2034, task.DataRD[Common.GetDicKey(0, 0)]);
+                Assert.NotSame(graphBefore, Ui.Field<ShinkoTechChart.Graph>(main, "graph1").MyGraphSystemInfor);
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void SifWindowReadsTheDeviceAndAboutShowsItsVersion()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4"))
+            using (new Ui.BoxAnswerer(DialogResult.Yes))
+            {
+                var pre = TestEnv.NewTask(dev.Port);
+                pre.Sendcomm.WriteDT(pre.GetEqAddr(1).ToUpper(), pre.Com_Kmk[98], "3039");
+                pre.QTCCom.PortClose();
+                var main = StartOnline(dev, out var task);
+                Click(main, "sIFFunctionToolStripMenuItem");
+                var sif = task._SIFSettingDlg;
+                var grid = Ui.Field<DataGridView>(sif, "dataGridView1");
+                Assert.True(Ui.WaitFor(() => sif.Visible && (string)grid[1, 0].Value == "12345", 15000));
+                Assert.Equal(OnlineStatus._Offline, task.OnlineStat);
+
+                string program = null, device = null;
+                using (var d = new DialogDriver("formSubDisp_About", f =>
+                {
+                    program = Ui.Field<Label>(f, "lblVersion").Text;
+                    device = Ui.Field<Label>(f, "lblDeviceVersion").Text;
+                    f.Close();
+                }))
+                    Click(main, "versionInformationVToolStripMenuItem1");
+                Assert.EndsWith(task.MonitorVer, program);
+                // The device version is shown only offline with a device file open; online-read or edited data
+                // (here: offline after the SIF question) shows none.
+                Assert.Equal("", device);
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void HelpRunsTheViewerWithTheHelpFile()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "jaldetro-help-" + Guid.NewGuid().ToString("N"));
+            string viewer = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/helpviewer.sh"));
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            Environment.SetEnvironmentVariable("HELPVIEWER_LOG", log);
+            using (var dev = new DeviceStandIn("--model", "QTC1-4", "--addr", "5"))
+            using (new Ui.BoxAnswerer(DialogResult.Yes))
+            {
+                var main = Ui.StartMain(dev.Port);
+                Click(main, "HelpMToolStripMenuItem");
+                Assert.True(Ui.WaitFor(() => File.Exists(log), 5000));
+                Assert.Equal(Path.Combine(Application.StartupPath, "TELRELOR-QTC101M_E.chm"), File.ReadAllText(log).Trim());
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TablesLoadAndDefaultsFollowTheModel()
+        {
+            TestEnv.FreshAppData();
+            foreach (var (model, skc) in new[] { ("QTC1-4", 10), ("QTC1-R", 10000) })
+            {
+                var task = new TaskMgr();
+                task.SystemXML.Paramater.QTC1Type = model;
+                task.CreateFile();
+                task.CreateDictionary();
+                Assert.Equal("0000", task.Com_Kmk[0]);
+                Assert.Equal("016A", task.Com_Kmk[98]);
+                Assert.Equal(-32768, task.Com_Min[0]);
+                Assert.Equal(15000, task.Com_Max[14]);
+                Assert.Equal(2076, task.Com_Skc_QTCR[0]);
+                Assert.Equal(2088, task.Com_Skc_QHM[0]);
+                task.ResetDataDefault();
+                Assert.Equal(skc, task.DataDefaut[Common.GetDicKey(10, 1)]);
+            }
+        }
+    }
+}
