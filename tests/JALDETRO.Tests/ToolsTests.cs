@@ -7,8 +7,8 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Jobs 17-23 of issue 9 (graph and logging, model change, SIF, firmware update, version
-    // information, help, print) and the data tables of issue 8.
+    // Jobs 17-19, 21 and 22 of issue 9 (graph and logging, model change, SIF, version information,
+    // help) and the data tables of issue 8.
     public class ToolsTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -61,18 +61,19 @@ namespace JALDETRO.Tests
                 var pv1 = graph.MyGraphSystemInfor.MySystemParamater.DeviceInforList[0].ChanelInforList[0];
                 Assert.True(Ui.WaitFor(() => Raw(pv1) == task.DataRD[Common.GetDicKey(100, 1)], 10000));
 
+                // The chart writes its log under the logging folder (QTC1); the file it writes is its own.
                 string logDir = Path.Combine(Ui.Field<string>(main, "JALDETROFolderPath"), "QTC1");
-                Func<string[]> rows = () => Directory.Exists(logDir) ? Directory.GetFiles(logDir, "*.csv").SelectMany(File.ReadAllLines).ToArray() : new string[0];
-                Click(main, "mnu_FileStop");
-                int before = rows().Length;
+                string file = null;
+                Func<int> rows = () => File.ReadAllLines(file).Length;
                 Click(main, "mnu_Start");
-                Assert.True(Ui.WaitFor(() => rows().Length >= before + 2, 10000));
-                Assert.StartsWith("Time,", rows().First(r => r.StartsWith("Time")));
+                Assert.True(Ui.WaitFor(() => (file = Ui.Field<string>(graph, "_logFile")) != null && File.Exists(file) && rows() >= 3, 10000));
+                Assert.Equal(logDir, Path.GetDirectoryName(file));
+                Assert.StartsWith("Time,", File.ReadAllLines(file)[0]);
                 Click(main, "mnu_FileStop");
                 Ui.Pump(1200);
-                int stopped = rows().Length;
+                int stopped = rows();
                 Ui.Pump(2500);
-                Assert.Equal(stopped, rows().Length);
+                Assert.Equal(stopped, rows());
 
                 graph.MyGraphSystemInfor.MySystemParamater.Title = "trend under test";
                 string xml = Path.Combine(Ui.Field<string>(main, "AppDataPath"), "GraphSystemInfor.xml");
@@ -132,7 +133,8 @@ namespace JALDETRO.Tests
                 Click(main, "sIFFunctionToolStripMenuItem");
                 var sif = task._SIFSettingDlg;
                 var grid = Ui.Field<DataGridView>(sif, "dataGridView1");
-                Assert.True(Ui.WaitFor(() => sif.Visible && (string)grid[1, 0].Value == "12345", 15000));
+                Assert.True(Ui.WaitFor(() => sif.Visible && (string)grid[1, 0].Value == "12345", 15000),
+                    $"{sif.Visible} [{grid[1, 0].Value}] {task.OnlineStat} {task.DataRD[Common.GetDicKey(98, 0)]} {task.DataEmpty[Common.GetDicKey(98, 0)]} {Ui.Field<object>(sif, "_readThread") != null}");
                 Assert.Equal(OnlineStatus._Offline, task.OnlineStat);
 
                 string program = null, device = null;
