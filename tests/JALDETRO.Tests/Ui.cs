@@ -32,7 +32,14 @@ namespace JALDETRO.Tests
         public static void Pump(int ms)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+            while (DateTime.Now < end) { DoEvents(); Thread.Sleep(20); }
+        }
+
+        // Mono's X11 driver can trip over the program's worker threads touching controls; the
+        // program's own message loop (Application.Run) reports that and goes on, and so does this.
+        static void DoEvents()
+        {
+            try { Application.DoEvents(); } catch (InvalidOperationException) { }
         }
 
         public static bool WaitFor(Func<bool> condition, int ms = 30000)
@@ -41,7 +48,7 @@ namespace JALDETRO.Tests
             while (!condition())
             {
                 if (DateTime.Now > end) return false;
-                Application.DoEvents();
+                DoEvents();
                 Thread.Sleep(20);
             }
             return true;
