@@ -98,6 +98,9 @@ namespace JALDETRO
             {
                 return;
             }
+            // Going offline only stops the regular reading on the next refresh; it is stopped here
+            // so it does not share the port and the last reply with this read.
+            _task.ThreadRegularReadingEnd();
             _readThread = new ThreadRead(_task);
             _readThread.SIFReadFlg = true;
             _readThread.LoadingDisp = true;
