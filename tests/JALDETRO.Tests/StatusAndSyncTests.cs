@@ -1,0 +1,122 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JALDETRO.Tests
+{
+    // Job 15: the status-flag window follows the device's state words while online.
+    // Job 16: with synchronisation enabled a group-1 choice is written to all four channels.
+    public class StatusAndSyncTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static formMain Online(DeviceStandIn dev, out TaskMgr task)
+        {
+            var main = Ui.StartMain(dev.Port);
+            var t = Ui.Field<TaskMgr>(main, "_task");
+            Assert.True(Ui.WaitFor(() => t.OnlineStat == OnlineStatus._Online && t.RDFStat == ERDFs._QTCFile && Ui.Field<bool>(main, "_bInitFlag"), 60000));
+            task = t;
+            return main;
+        }
+
+        static void SelectGroup(formMain main, int no)
+        {
+            var tree = Ui.Field<TreeView>(main, "treeView1");
+            string text = ((string[])main.GetType().GetField("NodeNamesText", Any).GetValue(main))[no];
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
+            Ui.Pump(200);
+        }
+
+        // Changes a state word in the device (the only way to it is the program's own link).
+        static void SetDeviceWord(TaskMgr task, ushort item, ushort ch, string hex) =>
+            Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(task.OCK.ConnectNo, item, 1, ch, 0, hex, true, true));
+
+        // Chooses item index in a combo cell as the user does; Mono's DataGridView never marks the
+        // cell dirty, so the test does what .NET's editing control does (see GridEditTests).
+        static void Choose(formMain main, int col, int row, int index)
+        {
+            var g = main.dataGridView1;
+            var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Any);
+            Assert.True(Ui.WaitFor(() => !g[col, row].ReadOnly, 3000));
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            ((ComboBox)g.EditingControl).SelectedIndex = index;
+            dirty.SetValue(g, true);
+            typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", Any).Invoke(g, new object[] { EventArgs.Empty });
+            dirty.SetValue(g, false);
+            g.EndEdit();
+            // The write is followed by a read of the related items while the main tab is disabled.
+            Assert.True(Ui.WaitFor(() => Ui.Field<TaskMgr>(main, "_task").MainDispEnable, 5000));
+            Ui.Pump(300);
+        }
+
+        static bool Red(DataGridView g, int col, int row) => g[col, row].Style.BackColor == Color.Red;
+
+        [Fact]
+        public void StatusWindowShowsTheDeviceStateBitsLive()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-R"))
+            using (new Ui.BoxAnswerer(DialogResult.OK))
+            {
+                var main = Online(dev, out var task);
+                SelectGroup(main, 0);
+                main.dataGridView1.CurrentCell = main.dataGridView1[3, 3];
+                main.GetType().GetMethod("dataGridView1_CellClick", Any).Invoke(main, new object[] { main.dataGridView1, new DataGridViewCellEventArgs(3, 3) });
+                Ui.Pump(300);
+                var dlg = Ui.Field<Form>(main, "_StatusFlgDlg");
+                Assert.True(dlg.Visible);
+                var g1 = Ui.Field<DataGridView>(dlg, "dataGridView1");
+                var g2 = Ui.Field<DataGridView>(dlg, "dataGridView2");
+                // Mono's cell Clone hands every cell of a column the template's style object, so a
+                // colour set on one row lands on all four; give each cell its own style, as .NET does.
+                foreach (var g in new[] { g1, g2 })
+                    foreach (DataGridViewRow r in g.Rows)
+                        foreach (DataGridViewCell c in r.Cells) c.Style = new DataGridViewCellStyle(c.Style);
+
+                // Grid column c shows bit 16 - c: 0x0012 is columns 12 and 15, 0x8000 column 1.
+                SetDeviceWord(task, 103, 1, "0012");
+                SetDeviceWord(task, 104, 2, "8000");
+                Assert.True(Ui.WaitFor(() => Red(g1, 12, 0) && Red(g1, 15, 0) && Red(g2, 1, 1), 5000));
+                Assert.Equal(new[] { 12, 15 }, Enumerable.Range(1, 16).Where(c => Red(g1, c, 0)));
+                Assert.DoesNotContain(Enumerable.Range(1, 16), c => Red(g1, c, 1) || Red(g2, c, 0));
+
+                SetDeviceWord(task, 103, 1, "0002");
+                Assert.True(Ui.WaitFor(() => !Red(g1, 12, 0), 5000));
+                Assert.True(Red(g1, 15, 0));
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void SynchronisedChoiceGoesToAllFourChannels()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4"))
+            using (new Ui.BoxAnswerer(DialogResult.OK))
+            {
+                var main = Online(dev, out var task);
+                SelectGroup(main, 1);
+                // Rows 0, 1 and 3 show the device's run, AT and auto/manual state bits (item 103),
+                // row 2 (event output) shows the written value.
+                const int row = 2;
+                ushort com = (ushort)task.GetComNoFromDatagridviewcell(1, row, 2);
+                int[] Values() => Enumerable.Range(1, 4).Select(ch => (int)task.DataRD[Common.GetDicKey(com, ch)]).ToArray();
+                int index = Values().Contains(1) ? 0 : 1;
+                Assert.Contains(Values(), v => v != index);
+
+                Ui.Field<ToolStripMenuItem>(main, "enabledSynSet").PerformClick();
+                Choose(main, 2, row, index);
+                Assert.Equal(new[] { index, index, index, index }, Values());
+                var shown = ((DataGridViewComboBoxCell)main.dataGridView1[2, row]).Items[index];
+                Assert.All(Enumerable.Range(1, 4), c => Assert.Equal(shown, main.dataGridView1[c, row].Value));
+
+                Ui.Field<ToolStripMenuItem>(main, "DisabledSynSet").PerformClick();
+                Choose(main, 3, row, 1 - index);
+                Assert.Equal(new[] { index, index, 1 - index, index }, Values());
+                Ui.Close(main);
+            }
+        }
+    }
+}
