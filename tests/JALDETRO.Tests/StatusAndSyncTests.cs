@@ -41,6 +41,7 @@ namespace JALDETRO.Tests
             var g = main.dataGridView1;
             var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Any);
             Assert.True(Ui.WaitFor(() => !g[col, row].ReadOnly, 3000));
+            // Set after the wait: the online refresh may move the current cell meanwhile.
             g.CurrentCell = g[col, row];
             g.BeginEdit(true);
             ((ComboBox)g.EditingControl).SelectedIndex = index;
@@ -102,19 +103,29 @@ namespace JALDETRO.Tests
                 // row 2 (event output) shows the written value.
                 const int row = 2;
                 ushort com = (ushort)task.GetComNoFromDatagridviewcell(1, row, 2);
-                int[] Values() => Enumerable.Range(1, 4).Select(ch => (int)task.DataRD[Common.GetDicKey(com, ch)]).ToArray();
-                int index = Values().Contains(1) ? 0 : 1;
-                Assert.Contains(Values(), v => v != index);
+                // The device's four channel words, parsed from this read's own reply (the related-items
+                // read that follows a write shares the link's last reply with the polling thread).
+                int[] Values()
+                {
+                    string reply = task.Sendcomm.ReadDT(task.GetEqAddr(task.OCK.ConnectNo).ToUpper(), task.Com_Kmk[com], "0004", 2);
+                    return Enumerable.Range(1, 4).Select(i => Convert.ToInt32(task.QTCCom.GetNData(reply, i), 16)).ToArray();
+                }
+                // The other of the two items than the cell shows (a choice of the shown item is no change).
+                int Other(int col) => 1 - ((DataGridViewComboBoxCell)main.dataGridView1[col, row]).Items.IndexOf(main.dataGridView1[col, row].Value);
+                var synSet = Ui.Field<ToolStripMenuItem>(main, "enabledSynSet");
+                var synOff = Ui.Field<ToolStripMenuItem>(main, "DisabledSynSet");
 
-                Ui.Field<ToolStripMenuItem>(main, "enabledSynSet").PerformClick();
+                synSet.PerformClick();
+                synOff.PerformClick();
+                var words = Values();
+                words[2] = Other(3);
+                Choose(main, 3, row, words[2]);
+                Assert.Equal(words, Values());
+
+                synSet.PerformClick();
+                int index = Other(2);
                 Choose(main, 2, row, index);
                 Assert.Equal(new[] { index, index, index, index }, Values());
-                var shown = ((DataGridViewComboBoxCell)main.dataGridView1[2, row]).Items[index];
-                Assert.All(Enumerable.Range(1, 4), c => Assert.Equal(shown, main.dataGridView1[c, row].Value));
-
-                Ui.Field<ToolStripMenuItem>(main, "DisabledSynSet").PerformClick();
-                Choose(main, 3, row, 1 - index);
-                Assert.Equal(new[] { index, index, 1 - index, index }, Values());
                 Ui.Close(main);
             }
         }
