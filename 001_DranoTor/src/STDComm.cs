@@ -16,8 +16,9 @@ namespace DranoTor
 	{
 		private SerialPort m_Port;
 		private readonly object m_Lock = new object();
-		// Last reply returned by RWcomm, read by GetNData(null, n) after the caller's lock is released.
-		private volatile string m_LastRecv = "";
+		// Last reply returned by RWcomm to each thread, read by GetNData(null, n) after the caller's lock
+		// is released (the monitor and the read threads share this link).
+		private readonly System.Threading.ThreadLocal<string> m_LastRecv = new System.Threading.ThreadLocal<string>(() => "");
 
 		private string m_PortName = "COM1";
 		private string m_BaudRate = "9600";
@@ -154,7 +155,7 @@ namespace DranoTor
 			lock (m_Lock)
 			{
 				Information.Err().Clear();
-				m_LastRecv = "";
+				m_LastRecv.Value = "";
 
 				byte addr = Convert.ToByte(szAddr, 16);
 				byte fc = Convert.ToByte(szCmd, 16);
@@ -225,8 +226,8 @@ namespace DranoTor
 							{
 								chars[i] = (char)rcv[i];
 							}
-							m_LastRecv = new string(chars);
-							return m_LastRecv;
+							m_LastRecv.Value = new string(chars);
+							return m_LastRecv.Value;
 						}
 					}
 				}
@@ -282,7 +283,7 @@ namespace DranoTor
 		/// </summary>
 		public string GetNData(string szRecv, int n)
 		{
-			string recv = szRecv ?? m_LastRecv;
+			string recv = szRecv ?? m_LastRecv.Value;
 			if (recv.Length < 5 || recv[1] != 0x03 || n < 1 || 2 * n > recv[2])
 			{
 				return "";
