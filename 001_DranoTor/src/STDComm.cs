@@ -14,7 +14,8 @@ namespace DranoTor
 	/// </summary>
 	public class STDComm
 	{
-		private SerialPort m_Port;
+		// The open port; QTCDataUpdateCom (the boot-mode link) sends its own frames on it.
+		protected SerialPort m_Port;
 		private readonly object m_Lock = new object();
 		// Last reply returned by RWcomm to each thread, read by GetNData(null, n) after the caller's lock
 		// is released (the monitor and the read threads share this link).

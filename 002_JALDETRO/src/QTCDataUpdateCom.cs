@@ -6,36 +6,22 @@ using System.Threading;
 namespace JALDETRO
 {
     /// <summary>
-    /// Serial link used while the controller is in boot mode (firmware update).
+    /// Serial link used while the controller is in boot mode (firmware update), on DranoTor.STDComm's
+    /// port and settings.
     /// A request is [Header][ByteNo][ByteNo-1 payload bytes][sum]: the payload is the hex text
     /// szAddr + szData + szOther (whole byte pairs only, zero-padded to length), the sum is szSum
     /// when given, otherwise the low byte of the sum of all bytes before it.
     /// A reply is [Header][Count][Count bytes, the last one the sum] and is returned as upper-case
     /// hex text, two digits per byte; "" when no valid reply came within TimeOut.
     /// </summary>
-    public class QTCDataUpdateCom
+    public class QTCDataUpdateCom : DranoTor.STDComm
     {
         private TaskMgr _task;
-        private SerialPort _port;
-
-        private string _portName = "COM1";
-        private string _speed = "9600";
-        private Parity _parity = Parity.None;
-        private string _dataBit = "8";
-        private StopBits _stopBit = StopBits.One;
-        private int _timeOut = 3000;
-        private short _sendWait = 0;
 
         public QTCDataUpdateCom(TaskMgr task)
         {
             _task = task;
-        }
-
-        /// <summary>応答待ち時間 (ms)</summary>
-        public int TimeOut
-        {
-            get { return _timeOut; }
-            set { _timeOut = value; }
+            TimeOut = 3000;
         }
 
         /// <summary>
@@ -45,72 +31,13 @@ namespace JALDETRO
                                              StopBits Stopbit, short Timeout, short Sendwait)
         {
             PortClose();
-            _portName = Port;
-            _speed = Speed;
-            _parity = Parity;
-            _dataBit = Databit;
-            _stopBit = Stopbit;
-            _timeOut = Timeout;
-            _sendWait = Sendwait;
-        }
-
-        /// <summary>
-        /// Opens the port; false when it cannot be opened.
-        /// </summary>
-        public bool PortOpen()
-        {
-            if (_port != null && _port.IsOpen)
-            {
-                return true;
-            }
-            try
-            {
-                _port = new SerialPort(_portName, int.Parse(_speed), _parity, int.Parse(_dataBit), _stopBit);
-                _port.Handshake = Handshake.None;
-                _port.Open();
-                return true;
-            }
-            catch (Exception)
-            {
-                _port = null;
-                return false;
-            }
-        }
-
-        /// <summary>
-        /// Closes the port; does nothing when it is not open.
-        /// </summary>
-        public void PortClose()
-        {
-            SerialPort port = _port;
-            _port = null;
-            if (port == null)
-            {
-                return;
-            }
-            try
-            {
-                port.Close();
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        public void RecvBufClear()
-        {
-            if (_port != null && _port.IsOpen)
-            {
-                _port.DiscardInBuffer();
-            }
-        }
-
-        public void SendBufClear()
-        {
-            if (_port != null && _port.IsOpen)
-            {
-                _port.DiscardOutBuffer();
-            }
+            this.Port = Port;
+            BaudRate = Speed;
+            this.Parity = Parity;
+            DataBit = Databit;
+            StopBit = Stopbit;
+            TimeOut = Timeout;
+            this.Sendwait = Sendwait;
         }
 
         /// <summary>
@@ -129,13 +56,13 @@ namespace JALDETRO
             }
             req[req.Length - 1] = (szSum != "") ? Convert.ToByte(szSum, 16) : Sum(req, req.Length - 1);
 
-            SerialPort port = _port;
+            SerialPort port = m_Port;
             for (int n = 0; n < Math.Max((short)1, sRtry); n++)
             {
                 port.DiscardInBuffer();
-                if (_sendWait > 0)
+                if (Sendwait > 0)
                 {
-                    Thread.Sleep(_sendWait);
+                    Thread.Sleep(Sendwait);
                 }
                 port.Write(req, 0, req.Length);
 
@@ -158,7 +85,7 @@ namespace JALDETRO
         /// </summary>
         private byte[] ReadReply(SerialPort port)
         {
-            DateTime limit = DateTime.Now.AddMilliseconds(_timeOut);
+            DateTime limit = DateTime.Now.AddMilliseconds(TimeOut);
             byte[] buf = new byte[2];
             int len = 0;
             while (len < buf.Length)
