@@ -10,8 +10,6 @@ namespace JALDETRO.Tests
     // Jobs 10-16: setting files, parameter tree and help, grid edits, status flags, set synchronisation.
     public class FileAndGridTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         // Answers the next file dialog (Mono's FileDialog form) with the given path; null keeps the
         // dialog's own name. Folder tells where the dialog opened.
         sealed class FileDialogAnswer : IDisposable
@@ -24,13 +22,13 @@ namespace JALDETRO.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        var dlg = f.Visible ? f.GetType().GetField("owner", Any)?.GetValue(f) as FileDialog : null;
+                        var dlg = f.Visible ? f.GetType().GetField("owner", Ui.Any)?.GetValue(f) as FileDialog : null;
                         if (dlg == null) continue;
                         timer.Stop();
                         Folder = dlg.InitialDirectory;
                         Name = dlg.FileName;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dlg)).Text = path(Path.Combine(Folder, Name));
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dlg)).PerformClick();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Ui.Any).GetValue(dlg)).Text = path(Path.Combine(Folder, Name));
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Ui.Any).GetValue(dlg)).PerformClick();
                     }
                 };
                 timer.Start();
@@ -38,16 +36,6 @@ namespace JALDETRO.Tests
             public void Dispose() { timer.Stop(); timer.Dispose(); }
         }
 
-        static void Call(formMain main, string handler, object sender = null, EventArgs e = null) =>
-            main.GetType().GetMethod(handler, Any).Invoke(main, new object[] { sender, e ?? EventArgs.Empty });
-
-        static void SelectGroup(formMain main, int no)
-        {
-            var tree = Ui.Field<TreeView>(main, "treeView1");
-            string text = ((string[])main.GetType().GetField("NodeNamesText", Any).GetValue(main))[no];
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
-            Ui.Pump(200);
-        }
 
         static formMain Offline(DeviceStandIn dev)
         {
@@ -71,7 +59,7 @@ namespace JALDETRO.Tests
                 string saved;
                 using (var dlg = new FileDialogAnswer(p => p))
                 {
-                    Call(main, "fileSaveSToolStripMenuItem_Click");
+                    Ui.Call(main, "fileSaveSToolStripMenuItem_Click");
                     Assert.Equal(task.SetDataDir, dlg.Folder);
                     Assert.StartsWith("QTC1_4_", dlg.Name);
                     saved = Path.Combine(dlg.Folder, dlg.Name);
@@ -83,7 +71,7 @@ namespace JALDETRO.Tests
                 main = Offline(dev);
                 task = Ui.Field<TaskMgr>(main, "_task");
                 using (new FileDialogAnswer(p => saved))
-                    Call(main, "fileLoadLToolStripMenuItem_Click");
+                    Ui.Call(main, "fileLoadLToolStripMenuItem_Click");
                 Assert.Equal(ERDFs._ReadFile, task.RDFStat);
                 foreach (string l in lines.Skip(1))
                 {
@@ -98,7 +86,7 @@ namespace JALDETRO.Tests
                 File.WriteAllLines(other, lines.Select(l => l.Replace(Common.GetDicKey(9, 1) + ",", "x,")));
                 int before = boxes.Count;
                 using (new FileDialogAnswer(p => other))
-                    Call(main, "fileLoadLToolStripMenuItem_Click");
+                    Ui.Call(main, "fileLoadLToolStripMenuItem_Click");
                 Ui.Pump(500);
                 Assert.Equal(before + 1, boxes.Count);
                 Assert.Equal(123, task.DataRD[Common.GetDicKey(9, 1)]);
@@ -116,7 +104,7 @@ namespace JALDETRO.Tests
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 var help = Ui.Field<RichTextBox>(main, "richTextBox1");
                 var res = Properties.Resources.ResourceManager;
-                SelectGroup(main, 2);
+                Ui.SelectGroup(main, 2);
                 Assert.Equal(2, task.SelectedNodeNo);
                 Assert.Equal(19, main.dataGridView1.Rows.Count);
                 Assert.Equal(task.DataDefaut[Common.GetDicKey(10, 3)].ToString(), main.dataGridView1[3, 5].Value);
@@ -147,7 +135,7 @@ namespace JALDETRO.Tests
             {
                 var main = Offline(dev);
                 var task = Ui.Field<TaskMgr>(main, "_task");
-                SelectGroup(main, 2);
+                Ui.SelectGroup(main, 2);
                 Type(main, 1, 0, "50");
                 Assert.Equal(ERDFs._ScreenSettingValue, task.RDFStat);
                 Assert.Equal(50, task.DataScreenSetting[Common.GetDicKey(9, 1)]);
@@ -169,7 +157,7 @@ namespace JALDETRO.Tests
                 var main = Ui.StartMain(dev.Port);
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online && task.RDFStat == ERDFs._QTCFile && Ui.Field<bool>(main, "_bInitFlag"), 60000));
-                SelectGroup(main, 2);
+                Ui.SelectGroup(main, 2);
                 Type(main, 1, 0, "50");
                 Ui.WaitFor(() => task.DataRD[Common.GetDicKey(9, 1)] == 50, 5000);
                 Ui.Close(main);

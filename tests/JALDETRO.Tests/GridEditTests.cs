@@ -9,43 +9,12 @@ namespace JALDETRO.Tests
     // Job 14: grid drop-downs, the value-entry dialog and the 32-bit items.
     public class GridEditTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        // Acts on the next visible window of the named type (modal dialogs the program opens).
-        sealed class DialogAnswer : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 200 };
-            public bool Seen;
-            public DialogAnswer(string type, Action<Form> act)
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == type);
-                    if (f == null) return;
-                    timer.Stop();
-                    Seen = true;
-                    act(f);
-                };
-                timer.Start();
-            }
-            public void Dispose() { timer.Stop(); timer.Dispose(); }
-        }
-
-        static void Call(formMain main, string handler, object sender = null, EventArgs e = null) =>
-            main.GetType().GetMethod(handler, Any).Invoke(main, new object[] { sender, e ?? EventArgs.Empty });
-
-        static void SelectGroup(formMain main, int no)
-        {
-            var tree = Ui.Field<TreeView>(main, "treeView1");
-            string text = ((string[])main.GetType().GetField("NodeNamesText", Any).GetValue(main))[no];
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
-            Ui.Pump(200);
-        }
 
         static void Click(formMain main, int col, int row)
         {
             main.dataGridView1.CurrentCell = main.dataGridView1[col, row];
-            Call(main, "dataGridView1_CellClick", main.dataGridView1, new DataGridViewCellEventArgs(col, row));
+            Ui.Call(main, "dataGridView1_CellClick", main.dataGridView1, new DataGridViewCellEventArgs(col, row));
             Ui.Pump(300);
         }
 
@@ -71,26 +40,18 @@ namespace JALDETRO.Tests
         static void Choose(formMain main, int col, int row, int index)
         {
             var g = main.dataGridView1;
-            var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Any);
+            var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Ui.Any);
             g.CurrentCell = g[col, row];
             Ui.WaitFor(() => !g[col, row].ReadOnly, 3000);
             g.BeginEdit(true);
             ((ComboBox)g.EditingControl).SelectedIndex = index;
             dirty.SetValue(g, true);
-            typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", Any).Invoke(g, new object[] { EventArgs.Empty });
+            typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", Ui.Any).Invoke(g, new object[] { EventArgs.Empty });
             dirty.SetValue(g, false);
             g.EndEdit();
             Ui.Pump(300);
         }
 
-        static formMain Online(DeviceStandIn dev, out TaskMgr task)
-        {
-            var main = Ui.StartMain(dev.Port);
-            var t = Ui.Field<TaskMgr>(main, "_task");
-            Assert.True(Ui.WaitFor(() => t.OnlineStat == OnlineStatus._Online && t.RDFStat == ERDFs._QTCFile && Ui.Field<bool>(main, "_bInitFlag"), 60000));
-            task = t;
-            return main;
-        }
 
         [Fact]
         public void OfflineDropDownChoiceIsKeptOnScreen()
@@ -101,7 +62,7 @@ namespace JALDETRO.Tests
                 var main = Ui.StartMain(dev.Port);
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => Ui.Field<bool>(main, "_bInitFlag"), 20000));
-                SelectGroup(main, 2);
+                Ui.SelectGroup(main, 2);
                 var (row, com) = ComboRow(main, task, 1);
                 string key = Common.GetDicKey(com, 1);
                 int index = task.DataRD[key] == 1 ? 0 : 1;
@@ -119,16 +80,16 @@ namespace JALDETRO.Tests
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
             using (new Ui.BoxAnswerer(DialogResult.OK))
             {
-                var main = Online(dev, out var task);
-                SelectGroup(main, 2);
-                using (var dlg = new DialogAnswer("formSettingDisp", f =>
+                var main = Ui.Online(dev, out var task);
+                Ui.SelectGroup(main, 2);
+                using (var dlg = new Ui.DialogDriver("formSettingDisp", f =>
                 {
                     Ui.Field<TextBox>(f, "txtValue").Text = "60";
                     Ui.Field<Button>(f, "cmdOk").PerformClick();
                 }))
                 {
                     Click(main, 1, 0);
-                    Assert.True(dlg.Seen);
+                    Assert.True(dlg.Done);
                 }
                 Assert.Equal(60, task.DataRD[Common.GetDicKey(9, 1)]);
 
@@ -138,15 +99,15 @@ namespace JALDETRO.Tests
                 // (polling stopped, port still open, device data kept), as after a failed re-upload.
                 task.OnlineStat = OnlineStatus._OnlinetoOfflineDuring;
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 5000));
-                SelectGroup(main, 11);
-                using (var pad = new DialogAnswer("Tenkey", f =>
+                Ui.SelectGroup(main, 11);
+                using (var pad = new Ui.DialogDriver("Tenkey", f =>
                 {
                     f.Controls.OfType<TextBox>().Single().Text = "70000";
                     f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 }))
                 {
                     Click(main, 1, 3);
-                    Assert.True(pad.Seen);
+                    Assert.True(pad.Done);
                 }
                 Assert.Equal(1, task.DataRD[Common.GetDicKey(148, 1)]);
                 Assert.Equal(4464, task.DataRD[Common.GetDicKey(149, 1)]);

@@ -8,21 +8,6 @@ namespace JALDETRO.Tests
     // The online/offline button with the transfer window, and going offline (issue 9, job 4).
     public class OnlineOfflineTests
     {
-        // Opens the main window as Ui.StartMain does (offline unless asked), with the model named in System.xml.
-        static formMain Start(string port, string model, bool online = false)
-        {
-            TestEnv.FreshAppData();
-            var xml = new SystemXML();
-            xml.Paramater.CommPort = port;
-            xml.Paramater.AllPortCheck = false;
-            xml.Paramater.ValueRead = online ? 0 : 1;
-            xml.Paramater.QTC1Type = model;
-            xml.Write();
-            var main = new formMain();
-            main.Show();
-            Ui.Pump(500);
-            return main;
-        }
 
         [Fact]
         public void TransferWindowTakesTheProgramOnlineAndTheButtonOffline()
@@ -30,7 +15,7 @@ namespace JALDETRO.Tests
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
             using (new Ui.BoxAnswerer(DialogResult.Yes))
             {
-                var main = Start(dev.Port, "QTC1-2");
+                var main = Ui.StartMain(dev.Port, false, "QTC1-2");
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 var button = Ui.Field<Button>(main, "btnOnlineOffline");
                 var trs = main._trsDlg;
@@ -77,7 +62,7 @@ namespace JALDETRO.Tests
             var dev = new DeviceStandIn("--model", "QTC1-4");
             using (var boxes = new Ui.BoxAnswerer(DialogResult.OK))
             {
-                var main = Start(dev.Port, "QTC1-4", true);
+                var main = Ui.StartMain(dev.Port, true, "QTC1-4");
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online, 60000));
 

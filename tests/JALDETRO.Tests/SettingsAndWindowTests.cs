@@ -1,7 +1,7 @@
 using System;
+using System.Reflection;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,10 +10,6 @@ namespace JALDETRO.Tests
     // Communication settings (panel, auto search, first run), the value-entry dialog, exit and layout.
     public class SettingsAndWindowTests
     {
-        static void Call(object o, string handler) =>
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-             .Invoke(o, new object[] { null, EventArgs.Empty });
-
         // Runs act on each tick of a timer started now, until it returns true.
         static Timer Drive(Func<bool> act)
         {
@@ -33,7 +29,7 @@ namespace JALDETRO.Tests
             {
                 var main = Ui.StartMain(dev.Port, online: false);
                 var task = Ui.Field<TaskMgr>(main, "_task");
-                Call(main, "CommunicationConditionCToolStripMenuItem_Click");
+                Ui.Call(main, "CommunicationConditionCToolStripMenuItem_Click");
                 Assert.True(main.pnlCommCondition.Visible);
                 Assert.Contains(dev.Port, main.cmbCommPort.Items.Cast<string>());
                 Assert.Equal(dev.Port, main.cmbCommPort.Text);
@@ -64,7 +60,7 @@ namespace JALDETRO.Tests
                 Assert.Equal(System.IO.Ports.StopBits.Two, task.OCK.Com.Stopbit);
 
                 // Device Manager is a Windows host program: here the shell start finds no devmgmt.msc.
-                var ex = Assert.Throws<TargetInvocationException>(() => Call(main, "btnDeviceMng_Click"));
+                var ex = Assert.Throws<TargetInvocationException>(() => Ui.Call(main, "btnDeviceMng_Click"));
                 Assert.IsType<System.ComponentModel.Win32Exception>(ex.InnerException);
                 Ui.Close(main);
             }
@@ -196,14 +192,14 @@ namespace JALDETRO.Tests
                 string graphXml = Path.Combine(main.AppDataPath, "GraphSystemInfor.xml");
                 File.Delete(graphXml);
 
-                Call(main, "EndEToolStripMenuItem_Click");
+                Ui.Call(main, "EndEToolStripMenuItem_Click");
                 Ui.Pump(300);
                 Assert.Equal(1, boxes.Count);
                 Assert.True(main.Visible);
                 Assert.NotNull(task.QTCCom);
 
                 boxes.Answer = DialogResult.Yes;
-                Call(main, "EndEToolStripMenuItem_Click");
+                Ui.Call(main, "EndEToolStripMenuItem_Click");
                 Ui.Pump(500);
                 Assert.Equal(2, boxes.Count);
                 Assert.Null(task.QTCCom);

@@ -11,24 +11,7 @@ namespace JALDETRO.Tests
     // Job 16: with synchronisation enabled a group-1 choice is written to all four channels.
     public class StatusAndSyncTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static formMain Online(DeviceStandIn dev, out TaskMgr task)
-        {
-            var main = Ui.StartMain(dev.Port);
-            var t = Ui.Field<TaskMgr>(main, "_task");
-            Assert.True(Ui.WaitFor(() => t.OnlineStat == OnlineStatus._Online && t.RDFStat == ERDFs._QTCFile && Ui.Field<bool>(main, "_bInitFlag"), 60000));
-            task = t;
-            return main;
-        }
-
-        static void SelectGroup(formMain main, int no)
-        {
-            var tree = Ui.Field<TreeView>(main, "treeView1");
-            string text = ((string[])main.GetType().GetField("NodeNamesText", Any).GetValue(main))[no];
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
-            Ui.Pump(200);
-        }
 
         // Changes a state word in the device (the only way to it is the program's own link).
         static void SetDeviceWord(TaskMgr task, ushort item, ushort ch, string hex) =>
@@ -39,14 +22,14 @@ namespace JALDETRO.Tests
         static void Choose(formMain main, int col, int row, int index)
         {
             var g = main.dataGridView1;
-            var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Any);
+            var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Ui.Any);
             Assert.True(Ui.WaitFor(() => !g[col, row].ReadOnly, 3000));
             // Set after the wait: the online refresh may move the current cell meanwhile.
             g.CurrentCell = g[col, row];
             g.BeginEdit(true);
             ((ComboBox)g.EditingControl).SelectedIndex = index;
             dirty.SetValue(g, true);
-            typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", Any).Invoke(g, new object[] { EventArgs.Empty });
+            typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", Ui.Any).Invoke(g, new object[] { EventArgs.Empty });
             dirty.SetValue(g, false);
             g.EndEdit();
             // The write is followed by a read of the related items while the main tab is disabled.
@@ -62,10 +45,10 @@ namespace JALDETRO.Tests
             using (var dev = new DeviceStandIn("--model", "QTC1-R"))
             using (new Ui.BoxAnswerer(DialogResult.OK))
             {
-                var main = Online(dev, out var task);
-                SelectGroup(main, 0);
+                var main = Ui.Online(dev, out var task);
+                Ui.SelectGroup(main, 0);
                 main.dataGridView1.CurrentCell = main.dataGridView1[3, 3];
-                main.GetType().GetMethod("dataGridView1_CellClick", Any).Invoke(main, new object[] { main.dataGridView1, new DataGridViewCellEventArgs(3, 3) });
+                main.GetType().GetMethod("dataGridView1_CellClick", Ui.Any).Invoke(main, new object[] { main.dataGridView1, new DataGridViewCellEventArgs(3, 3) });
                 Ui.Pump(300);
                 var dlg = Ui.Field<Form>(main, "_StatusFlgDlg");
                 Assert.True(dlg.Visible);
@@ -97,8 +80,8 @@ namespace JALDETRO.Tests
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
             using (new Ui.BoxAnswerer(DialogResult.OK))
             {
-                var main = Online(dev, out var task);
-                SelectGroup(main, 1);
+                var main = Ui.Online(dev, out var task);
+                Ui.SelectGroup(main, 1);
                 // Rows 0, 1 and 3 show the device's run, AT and auto/manual state bits (item 103),
                 // row 2 (event output) shows the written value.
                 const int row = 2;

@@ -54,6 +54,24 @@ namespace JALDETRO.Tests
             return task;
         }
 
+        // Register of an item's channel (1-4), as OneItemWrite addresses it.
+        static string Reg(TaskMgr task, ushort item, int ch) =>
+            string.Format("{0:X4}", Convert.ToInt32(task.Com_Kmk[item], 16) + Math.Max(ch, 1) - 1);
+
+        // One word read from / written to the device through ComCheck (port opened by the program).
+        public static int ReadItem(TaskMgr task, ushort item, int ch = 1)
+        {
+            string reply = task.Sendcomm.ReadDT(task.GetEqAddr(task.OCK.ConnectNo).ToUpper(), Reg(task, item, ch), "0001", 2);
+            Assert.Equal(Ecst._OK, task.ComErrMk(task.OCK.ConnectNo, reply));
+            return (short)API.ConvHexToInt(task.QTCCom.GetNData(null, 1));
+        }
+
+        public static void WriteItem(TaskMgr task, ushort item, int ch, int value)
+        {
+            string reply = task.Sendcomm.WriteDT(task.GetEqAddr(task.OCK.ConnectNo).ToUpper(), Reg(task, item, ch), string.Format("{0:X4}", (ushort)value));
+            Assert.Equal(Ecst._OK, task.ComErrMk(task.OCK.ConnectNo, reply));
+        }
+
         public static string SettingsFolder =>
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                          Common.SHINKOLORBEVIO_FOLDER, Common.JALDETRO_Vxx_FOLDER);

@@ -11,27 +11,6 @@ namespace JALDETRO.Tests
     // help) and the data tables of issue 8.
     public class ToolsTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        // Runs act once on the first open form of the given type (a modal dialog the program shows).
-        sealed class DialogDriver : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 200 };
-            public bool Done;
-            public DialogDriver(string typeName, Action<Form> act)
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
-                    if (f == null || Done) return;
-                    Done = true;
-                    timer.Stop();
-                    act(f);
-                };
-                timer.Start();
-            }
-            public void Dispose() { timer.Stop(); timer.Dispose(); }
-        }
 
         static void Click(object form, string item) => Ui.Field<ToolStripItem>(form, item).PerformClick();
 
@@ -48,7 +27,7 @@ namespace JALDETRO.Tests
             string.Join("|", tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text));
 
         static int? Raw(ShinkoTechChart.ChanelInfor ch) =>
-            (int?)typeof(ShinkoTechChart.ChanelInfor).GetField("RawValue", Any).GetValue(ch);
+            (int?)typeof(ShinkoTechChart.ChanelInfor).GetField("RawValue", Ui.Any).GetValue(ch);
 
         [Fact]
         public void GraphTrendsLogsAndKeepsItsSettings()
@@ -100,7 +79,7 @@ namespace JALDETRO.Tests
                 string treeBefore = Nodes(tree);
                 var graphBefore = Ui.Field<ShinkoTechChart.Graph>(main, "graph1").MyGraphSystemInfor;
                 string codeBefore = null, codeAfter = null;
-                using (var d = new DialogDriver("formOptionSet", f =>
+                using (var d = new Ui.DialogDriver("formOptionSet", f =>
                 {
                     var model = Ui.Field<TextBox>(f, "TxtModel");
                     codeBefore = model.Text;
@@ -138,7 +117,7 @@ namespace JALDETRO.Tests
                 Assert.Equal(OnlineStatus._Offline, task.OnlineStat);
 
                 string program = null, device = null;
-                using (var d = new DialogDriver("formSubDisp_About", f =>
+                using (var d = new Ui.DialogDriver("formSubDisp_About", f =>
                 {
                     program = Ui.Field<Label>(f, "lblVersion").Text;
                     device = Ui.Field<Label>(f, "lblDeviceVersion").Text;

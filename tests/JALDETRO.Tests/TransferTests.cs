@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,39 +7,12 @@ namespace JALDETRO.Tests
     // Monitoring, the flag-clear selection and data clear (issue 9, jobs 5, 8, 9).
     public class TransferTests
     {
-        // Opens the main window as Ui.StartMain does, with the model named in System.xml.
-        static formMain Start(string port, bool online, string model = "QTC1-4")
-        {
-            TestEnv.FreshAppData();
-            var xml = new SystemXML();
-            xml.Paramater.CommPort = port;
-            xml.Paramater.AllPortCheck = false;
-            xml.Paramater.ValueRead = online ? 0 : 1;
-            xml.Paramater.QTC1Type = model;
-            xml.Write();
-            var main = new formMain();
-            main.Show();
-            Ui.Pump(500);
-            return main;
-        }
 
-        static void Click(formMain main, string handler) =>
-            main.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
-                .Invoke(main, new object[] { null, EventArgs.Empty });
-
-        // Reads one word of an item from the device through ComCheck, as the monitor thread does.
-        static int ReadItem(TaskMgr task, ushort item)
-        {
-            string reply = task.Sendcomm.ReadDT(task.GetEqAddr(task.OCK.ConnectNo).ToUpper(),
-                string.Format("{0:X4}", Convert.ToInt32(task.Com_Kmk[item], 16)), "0001", 2);
-            Assert.Equal(Ecst._OK, task.ComErrMk(task.OCK.ConnectNo, reply));
-            return (short)API.ConvHexToInt(task.QTCCom.GetNData(null, 1));
-        }
 
         // Offline: port closed and the monitor ended; then the port is opened as the program does.
         static void GoOfflineAndOpen(formMain main, TaskMgr task)
         {
-            Click(main, "btnOnlineOffline_Click");
+            Ui.Call(main, "btnOnlineOffline_Click");
             Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 10000));
             Assert.Equal(2, (int)task.Sendcomm.ConnectChk_WhenOfflining(999));
         }
@@ -54,7 +26,7 @@ namespace JALDETRO.Tests
             var dev = new DeviceStandIn("--model", "QTC1-4");
             using (var boxes = new Ui.BoxAnswerer(DialogResult.OK))
             {
-                var main = Start(dev.Port, true);
+                var main = Ui.StartMain(dev.Port);
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online, 60000));
 
@@ -78,25 +50,25 @@ namespace JALDETRO.Tests
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
             using (var boxes = new Ui.BoxAnswerer(DialogResult.Yes))
             {
-                var main = Start(dev.Port, true);
+                var main = Ui.StartMain(dev.Port);
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online, 60000));
 
                 // N writes 1 to items 152 (host) and 153 (USB), Y writes 0.
-                Click(main, "HostnoClearNToolStripMenuItem_Click");
-                Click(main, "USBnoClearNToolStripMenuItem1_Click");
-                Click(main, "HostclearYToolStripMenuItem_Click");
+                Ui.Call(main, "HostnoClearNToolStripMenuItem_Click");
+                Ui.Call(main, "USBnoClearNToolStripMenuItem1_Click");
+                Ui.Call(main, "HostclearYToolStripMenuItem_Click");
                 GoOfflineAndOpen(main, task);
-                Assert.Equal(0, ReadItem(task, 152));
-                Assert.Equal(1, ReadItem(task, 153));
+                Assert.Equal(0, TestEnv.ReadItem(task, 152));
+                Assert.Equal(1, TestEnv.ReadItem(task, 153));
 
                 // Data clear (online with device data): the device back to its defaults, read again.
-                Click(main, "btnOnlineOffline_Click");
+                Ui.Call(main, "btnOnlineOffline_Click");
                 main._trsDlg.btnReci.PerformClick();
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online && task.RDFStat == ERDFs._QTCFile, 30000));
                 Assert.Equal(1, task.DataRD[Common.GetDicKey(153, 0)]);
                 int before = boxes.Count;
-                Click(main, "dataClearRToolStripMenuItem_Click");
+                Ui.Call(main, "dataClearRToolStripMenuItem_Click");
                 Assert.Equal(before + 2, boxes.Count);
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(0, task.DataRD[Common.GetDicKey(153, 0)]);

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace JALDETRO.Tests
 {
@@ -56,13 +58,14 @@ namespace JALDETRO.Tests
 
         // Saves System.xml with the given port (as the first-run window would) and opens the main
         // window as Program.Main does; formMain_Load probes the device and uploads when it answers.
-        public static formMain StartMain(string port, bool online = true)
+        public static formMain StartMain(string port, bool online = true, string model = null)
         {
             TestEnv.FreshAppData();
             var xml = new SystemXML();
             xml.Paramater.CommPort = port;
             xml.Paramater.AllPortCheck = false;
             xml.Paramater.ValueRead = online ? 0 : 1;
+            if (model != null) xml.Paramater.QTC1Type = model;
             xml.Write();
             var main = new formMain();
             main.Show();
@@ -70,8 +73,53 @@ namespace JALDETRO.Tests
             return main;
         }
 
+        // Online with the device's data and the first screen drawn.
+        public static formMain Online(DeviceStandIn dev, out TaskMgr task)
+        {
+            var main = StartMain(dev.Port);
+            var t = Field<TaskMgr>(main, "_task");
+            Assert.True(WaitFor(() => t.OnlineStat == OnlineStatus._Online && t.RDFStat == ERDFs._QTCFile && Field<bool>(main, "_bInitFlag"), 60000));
+            task = t;
+            return main;
+        }
+
+        public const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        // Calls one of the program's event handlers as its control would.
+        public static void Call(object target, string handler, object sender = null, EventArgs e = null) =>
+            target.GetType().GetMethod(handler, Any).Invoke(target, new object[] { sender, e ?? EventArgs.Empty });
+
+        // Selects a group of the parameter tree by its text, as the user does.
+        public static void SelectGroup(formMain main, int no)
+        {
+            var tree = Field<TreeView>(main, "treeView1");
+            string text = ((string[])main.GetType().GetField("NodeNamesText", Any).GetValue(main))[no];
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
+            Pump(200);
+        }
+
+        // Runs act once on the first visible window of the named type (a modal dialog the program shows).
+        public sealed class DialogDriver : IDisposable
+        {
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            public bool Done;
+            public DialogDriver(string typeName, Action<Form> act)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
+                    if (f == null || Done) return;
+                    Done = true;
+                    timer.Stop();
+                    act(f);
+                };
+                timer.Start();
+            }
+            public void Dispose() { timer.Stop(); timer.Dispose(); }
+        }
+
         public static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
+            (T)o.GetType().GetField(name, Any).GetValue(o);
 
         public static void Close(formMain main)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,43 +7,8 @@ namespace JALDETRO.Tests
     // Upload and download of all settings, and the items a download could not write (issue 9, jobs 6, 7).
     public class UploadDownloadTests
     {
-        // Opens the main window as Ui.StartMain does, with the model named in System.xml.
-        static formMain Start(string port, bool online, string model = "QTC1-4")
-        {
-            TestEnv.FreshAppData();
-            var xml = new SystemXML();
-            xml.Paramater.CommPort = port;
-            xml.Paramater.AllPortCheck = false;
-            xml.Paramater.ValueRead = online ? 0 : 1;
-            xml.Paramater.QTC1Type = model;
-            xml.Write();
-            var main = new formMain();
-            main.Show();
-            Ui.Pump(500);
-            return main;
-        }
 
-        static void Click(formMain main, string handler) =>
-            main.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
-                .Invoke(main, new object[] { null, EventArgs.Empty });
 
-        // Register of an item's channel (1-4), as OneItemWrite addresses it.
-        static string Reg(TaskMgr task, ushort item, int ch) =>
-            string.Format("{0:X4}", Convert.ToInt32(task.Com_Kmk[item], 16) + Math.Max(ch, 1) - 1);
-
-        // One word read from / written to the device through ComCheck (port opened by the program).
-        static int ReadItem(TaskMgr task, ushort item, int ch)
-        {
-            string reply = task.Sendcomm.ReadDT(task.GetEqAddr(task.OCK.ConnectNo).ToUpper(), Reg(task, item, ch), "0001", 2);
-            Assert.Equal(Ecst._OK, task.ComErrMk(task.OCK.ConnectNo, reply));
-            return (short)API.ConvHexToInt(task.QTCCom.GetNData(null, 1));
-        }
-
-        static void WriteItem(TaskMgr task, ushort item, int ch, int value)
-        {
-            string reply = task.Sendcomm.WriteDT(task.GetEqAddr(task.OCK.ConnectNo).ToUpper(), Reg(task, item, ch), string.Format("{0:X4}", (ushort)value));
-            Assert.Equal(Ecst._OK, task.ComErrMk(task.OCK.ConnectNo, reply));
-        }
 
         static bool TransferEnds(formMain main, TaskMgr task) =>
             Ui.WaitFor(() => !main._trsDlg.Visible && task.MainDispEnable, 60000);
@@ -55,23 +19,23 @@ namespace JALDETRO.Tests
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
             using (var boxes = new Ui.BoxAnswerer(DialogResult.OK))
             {
-                var main = Start(dev.Port, true);
+                var main = Ui.StartMain(dev.Port);
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online, 60000));
                 // Online: a spoiled value comes back from the device.
                 string key = Common.GetDicKey(44, 2);
                 short dflt = task.DataRD[key];
                 task.DataRD[key] = 4321;
-                Click(main, "uploadUToolStripMenuItem_Click");
+                Ui.Call(main, "uploadUToolStripMenuItem_Click");
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(dflt, task.DataRD[key]);
 
                 // Offline: a value changed on the device is read in.
-                Click(main, "btnOnlineOffline_Click");
+                Ui.Call(main, "btnOnlineOffline_Click");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 10000));
                 Assert.Equal(2, (int)task.Sendcomm.ConnectChk_WhenOfflining(999));
-                WriteItem(task, 44, 2, 1234);
-                Click(main, "uploadUToolStripMenuItem_Click");
+                TestEnv.WriteItem(task, 44, 2, 1234);
+                Ui.Call(main, "uploadUToolStripMenuItem_Click");
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(1234, task.DataRD[key]);
                 Ui.Close(main);
@@ -96,31 +60,31 @@ namespace JALDETRO.Tests
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
             using (var boxes = new Ui.BoxAnswerer(DialogResult.No))
             {
-                var main = Start(dev.Port, true);
+                var main = Ui.StartMain(dev.Port);
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online, 60000));
                 // Channel 1 a DC input with its upper scale beyond the range of firmware before V200.
-                WriteItem(task, 42, 1, 12);
-                WriteItem(task, 44, 1, 20000);
-                Click(main, "uploadUToolStripMenuItem_Click");
+                TestEnv.WriteItem(task, 42, 1, 12);
+                TestEnv.WriteItem(task, 44, 1, 20000);
+                Ui.Call(main, "uploadUToolStripMenuItem_Click");
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(QTC1DeviceVer._QTC42_FromV200, task.QTC42Ver);
                 // The device now reports a version before V200: download asks; No leaves the device as it was.
-                WriteItem(task, 142, 0, 0x0100);
-                Click(main, "downloadDToolStripMenuItem_Click");
+                TestEnv.WriteItem(task, 142, 0, 0x0100);
+                Ui.Call(main, "downloadDToolStripMenuItem_Click");
                 Assert.Equal(1, boxes.Count);
-                Assert.Equal(20000, ReadItem(task, 44, 1));
+                Assert.Equal(20000, TestEnv.ReadItem(task, 44, 1));
 
                 // Yes: the value is limited and written; the device stalls midway, so some items fail.
                 boxes.Answer = DialogResult.Yes;
-                Click(main, "downloadDToolStripMenuItem_Click");
+                Ui.Call(main, "downloadDToolStripMenuItem_Click");
                 Ui.Pump(2000);
                 Stall(dev, () => task.ComErrorNo > 0);
                 Assert.True(TransferEnds(main, task));
-                Assert.Equal(10000, ReadItem(task, 44, 1));
+                Assert.Equal(10000, TestEnv.ReadItem(task, 44, 1));
                 Assert.True(task.ComErrorNo > 0);
 
-                Click(main, "communicationErrorMToolStripMenuItem_Click");
+                Ui.Call(main, "communicationErrorMToolStripMenuItem_Click");
                 var grid = Ui.Field<DataGridView>(Ui.Field<formError>(main, "_ComErrorDlg"), "dataGridView1");
                 Assert.True(Ui.WaitFor(() => grid.Rows.Count == task.ComErrorNo, 5000));
                 Assert.Equal("CH" + task.ComErrorLst.CHIndex[0], grid[2, 0].Value);
