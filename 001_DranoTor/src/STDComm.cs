@@ -257,14 +257,16 @@ namespace DranoTor
 				{
 					return null;
 				}
-				port.ReadTimeout = rest;
+				// Short waits: Mono restarts a poll interrupted by its collector with the whole
+				// timeout, so one long wait may never end.
+				port.ReadTimeout = Math.Min(rest, 50);
 				try
 				{
 					len += port.Read(buf, len, want - len);
 				}
 				catch (TimeoutException)
 				{
-					return null;
+					continue;
 				}
 				if (len >= 2 && (buf[1] & 0x80) != 0)
 				{

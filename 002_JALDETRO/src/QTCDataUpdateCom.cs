@@ -95,14 +95,16 @@ namespace JALDETRO
                 {
                     return null;
                 }
-                port.ReadTimeout = rest;
+                // Short waits: Mono restarts a poll interrupted by its collector with the whole
+                // timeout, so one long wait may never end.
+                port.ReadTimeout = Math.Min(rest, 50);
                 try
                 {
                     len += port.Read(buf, len, buf.Length - len);
                 }
                 catch (TimeoutException)
                 {
-                    return null;
+                    continue;
                 }
                 if (len == 2 && buf.Length == 2)
                 {

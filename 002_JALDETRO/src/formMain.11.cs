@@ -639,8 +639,10 @@ namespace JALDETRO
             bool isQTC1Exist = false;
             // In online mode the port is closed both before and after the version check. The
             // update dialog therefore always starts with the port closed and ComPortOpen false.
+            // The regular reading is stopped for the check and the dialog, which use the same port.
             if (_task.OnlineStat != OnlineStatus._Offline)
             {
+                _task.ThreadRegularReadingEnd();
                 if (_task.QTCCom != null)
                 {
                     _task.QTCCom.PortClose();
@@ -675,6 +677,10 @@ namespace JALDETRO
             }
             DataUpdateDlg = new DataUpdateForm(_task, _task.RD_VER_number_text, isQTC1Exist);
             DataUpdateDlg.ShowDialog(this);
+            if (_task.OnlineStat == OnlineStatus._Online)
+            {
+                _task.ThreadRegularReadingStart();
+            }
         }
 
         private void versionInformationVToolStripMenuItem1_Click(object sender, EventArgs e)

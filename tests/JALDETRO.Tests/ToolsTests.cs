@@ -7,8 +7,8 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Jobs 17-19, 21 and 22 of issue 9 (graph and logging, model change, SIF, version information,
-    // help) and the data tables of issue 8.
+    // Jobs 17-22 of issue 9 (graph and logging, model change, SIF, firmware update, version
+    // information, help) and the data tables of issue 8.
     public class ToolsTests
     {
 
@@ -128,6 +128,40 @@ namespace JALDETRO.Tests
                 // The device version is shown only offline with a device file open; online-read or edited data
                 // (here: offline after the SIF question) shows none.
                 Assert.Equal("", device);
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateWritesTheImageAndReadsTheNewVersion()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4", "--ver", "0200", "--usb"))
+            using (new Ui.BoxAnswerer(DialogResult.OK))
+            {
+                var main = StartOnline(dev, out var task);
+                string before = null, offered = null, log = null;
+                bool done = false;
+                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                {
+                    before = Ui.Field<Label>(f, "lblNowVerText").Text;
+                    Ui.Field<Button>(f, "VerUpbtn").PerformClick();
+                    offered = Ui.Field<Label>(f, "lblNewVerText").Text;
+                    Ui.Field<Button>(f, "WriteBtn").PerformClick();
+                    // Write turns itself off at once; the run's closing message turns it on again.
+                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "WriteBtn").Enabled, 90000);
+                    log = Ui.Field<TextBox>(f, "NowDataShow").Text;
+                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
+                    f.Close();
+                }))
+                    Click(main, "softwareUpdateUToolStripMenuItem");
+                Assert.Equal("V2.00", before);
+                Assert.Equal("0201", offered);
+                Assert.True(done, log);
+                // Every step ended OK.
+                Assert.DoesNotContain(Properties.Resources.DataUpdate_ErrControlOff, log);
+                Assert.Equal(10, log.Split('\n').Count(l => l.TrimEnd().EndsWith("OK")));
+                // The version read back after the write is the image's.
+                Assert.Equal("0201", task.RD_VER_number_text);
                 Ui.Close(main);
             }
         }

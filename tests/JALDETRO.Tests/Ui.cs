@@ -98,7 +98,8 @@ namespace JALDETRO.Tests
             Pump(200);
         }
 
-        // Runs act once on the first visible window of the named type (a modal dialog the program shows).
+        // Runs act once on the first visible window of the named type (a modal dialog the program shows)
+        // after its Load (a Load that pumps messages runs the timer with the window already visible).
         public sealed class DialogDriver : IDisposable
         {
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -107,7 +108,7 @@ namespace JALDETRO.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible);
+                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible && (bool)typeof(Form).GetField("shown_raised", Any).GetValue(x));
                     if (f == null || Done) return;
                     Done = true;
                     timer.Stop();
