@@ -241,6 +241,31 @@ namespace DranoTor
 		}
 
 		/// <summary>
+		/// Reads up to count bytes into buf at offset; -1 when limit passes first. Waits in short
+		/// slices: Mono restarts a poll interrupted by its collector with the whole timeout, so one
+		/// long wait may never end.
+		/// </summary>
+		protected static int ReadBefore(SerialPort port, byte[] buf, int offset, int count, DateTime limit)
+		{
+			while (true)
+			{
+				int rest = (int)(limit - DateTime.Now).TotalMilliseconds;
+				if (rest <= 0)
+				{
+					return -1;
+				}
+				port.ReadTimeout = Math.Min(rest, 50);
+				try
+				{
+					return port.Read(buf, offset, count);
+				}
+				catch (TimeoutException)
+				{
+				}
+			}
+		}
+
+		/// <summary>
 		/// Reads one reply frame: replyLen bytes, or 5 when the function code carries the exception bit.
 		/// Returns null when TimeOut ms pass first.
 		/// </summary>
@@ -252,22 +277,12 @@ namespace DranoTor
 			int want = replyLen;
 			while (len < want)
 			{
-				int rest = (int)(limit - DateTime.Now).TotalMilliseconds;
-				if (rest <= 0)
+				int n = ReadBefore(port, buf, len, want - len, limit);
+				if (n < 0)
 				{
 					return null;
 				}
-				// Short waits: Mono restarts a poll interrupted by its collector with the whole
-				// timeout, so one long wait may never end.
-				port.ReadTimeout = Math.Min(rest, 50);
-				try
-				{
-					len += port.Read(buf, len, want - len);
-				}
-				catch (TimeoutException)
-				{
-					continue;
-				}
+				len += n;
 				if (len >= 2 && (buf[1] & 0x80) != 0)
 				{
 					want = 5;

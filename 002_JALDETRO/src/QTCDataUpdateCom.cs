@@ -90,22 +90,12 @@ namespace JALDETRO
             int len = 0;
             while (len < buf.Length)
             {
-                int rest = (int)(limit - DateTime.Now).TotalMilliseconds;
-                if (rest <= 0)
+                int n = ReadBefore(port, buf, len, buf.Length - len, limit);
+                if (n < 0)
                 {
                     return null;
                 }
-                // Short waits: Mono restarts a poll interrupted by its collector with the whole
-                // timeout, so one long wait may never end.
-                port.ReadTimeout = Math.Min(rest, 50);
-                try
-                {
-                    len += port.Read(buf, len, buf.Length - len);
-                }
-                catch (TimeoutException)
-                {
-                    continue;
-                }
+                len += n;
                 if (len == 2 && buf.Length == 2)
                 {
                     Array.Resize(ref buf, 2 + buf[1]);
