@@ -944,6 +944,7 @@ namespace JALDETRO
             frmSettingValue = new Tenkey(this, mySetting);
             frmSettingValue.SettingChanged += mySetEvt;
             frmSettingValue.ShowDialog();
+            frmSettingValue.Dispose();
             frmSettingValue = null;
         }
         /// <summary>
@@ -1089,6 +1090,7 @@ namespace JALDETRO
             sub.CurrentValue = (double)this.DataRD[sKeyCode];
             
             DialogResult ret = sub.ShowDialog(owner);
+            sub.Dispose();
 
             if (ret == DialogResult.Cancel)
             {

@@ -708,6 +708,7 @@ namespace JALDETRO
             radioButtons[checkindex].Checked = true;
 
             // 显示窗口
+            using (selectForm)
             if (selectForm.ShowDialog() == DialogResult.OK)
             {
                 for (int i = 0; i < radioButtons.Count; i++)

@@ -677,6 +677,7 @@ namespace JALDETRO
             }
             DataUpdateDlg = new DataUpdateForm(_task, _task.RD_VER_number_text, isQTC1Exist);
             DataUpdateDlg.ShowDialog(this);
+            DataUpdateDlg.Dispose();
             if (_task.OnlineStat == OnlineStatus._Online)
             {
                 _task.ThreadRegularReadingStart();
@@ -699,6 +700,7 @@ namespace JALDETRO
             formSubDisp_About f = new formSubDisp_About(_task.MonitorVer, _task.RD_VER_number_text, isQTC1Exist);
 
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         // メニュー「高速応答設定」選択時のイベント処理

@@ -398,6 +398,7 @@ namespace JALDETRO
         {
             formOptionSet option = new formOptionSet(_task);
             DialogResult result = option.ShowDialog(this);
+            option.Dispose();
         }
 
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -288,10 +288,28 @@ namespace JALDETRO
                         tb.KeyPress += new KeyPressEventHandler(dataGridViewTextBox_KeyPress);
                     }
                 }
+                else if (e.Control is DataGridViewComboBoxEditingControl && Type.GetType("Mono.Runtime") != null)
+                {
+                    // Mono's grid never marks the current cell dirty when a drop-down choice is
+                    // made (.NET's editing control does), so the choice marks it here.
+                    ComboBox cb = (ComboBox)e.Control;
+                    cb.SelectionChangeCommitted -= dataGridViewComboBox_SelectionChangeCommitted;
+                    cb.SelectionChangeCommitted += dataGridViewComboBox_SelectionChangeCommitted;
+                }
             }
             catch (Exception)
             {
             }
+        }
+
+        // Stands for IsCurrentCellDirty while a choice from the drop-down is committed under Mono.
+        private bool comboChoiceDirty;
+
+        private void dataGridViewComboBox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            comboChoiceDirty = true;
+            dataGridView1_CurrentCellDirtyStateChanged(dataGridView1, EventArgs.Empty);
+            comboChoiceDirty = false;
         }
 
         private void dataGridViewTextBox_KeyPress(object sender, KeyPressEventArgs e)

@@ -22,6 +22,7 @@ namespace JALDETRO
 			System.Windows.Forms.DialogResult result;
 
 			result = ComautoSearchDispDlg.ShowDialog(this);
+			ComautoSearchDispDlg.Dispose();
 
 			if (result == System.Windows.Forms.DialogResult.Cancel)
 			{

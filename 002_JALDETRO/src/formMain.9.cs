@@ -51,7 +51,7 @@ namespace JALDETRO
                 {
                     if (dataGridView1[iGridColumn, iGridRow].GetType() == typeof(DataGridViewComboBoxCell))
                     {
-                        if (dgv.IsCurrentCellDirty)
+                        if (dgv.IsCurrentCellDirty || comboChoiceDirty)
                         {
                             //---Data acquisition---
                             try
@@ -531,7 +531,7 @@ namespace JALDETRO
                 int iGridRow = dgv.CurrentCell.RowIndex;
                 int iGridColumn = dgv.CurrentCell.ColumnIndex;
                 //---Changed when combo box selection to clear message ---
-                if (dgv.IsCurrentCellDirty && iGridRow >= 0 && iGridColumn > 0)
+                if ((dgv.IsCurrentCellDirty || comboChoiceDirty) && iGridRow >= 0 && iGridColumn > 0)
                 {
                     // Committing the combo as soon as it becomes dirty makes CellValueChanged fire
                     // on selection rather than only when the cell loses focus.

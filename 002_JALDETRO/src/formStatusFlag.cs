@@ -199,6 +199,9 @@ namespace JALDETRO
                 var dgvRow = new DataGridViewRow();
                 dgvNo.Rows.Add(dgvRow);
                 dgvNo[0, RowCount].Value = ("CH" + (RowCount + 1));
+                // Mono's cells share their column template's style object; each cell gets its own,
+                // as on .NET, so that a colour set on one channel's bit stays on that channel.
+                foreach (DataGridViewCell cell in dgvNo.Rows[RowCount].Cells) cell.Style = new DataGridViewCellStyle(cell.Style);
             }      
         }
         #endregion
@@ -229,9 +232,12 @@ namespace JALDETRO
         /// </summary>
         private void tmRefresh_Tick(object sender, EventArgs e)
         {
-            // Both grids are repainted on every tick from the latest values held in _task.
+            // Both grids are repainted on every tick from the latest values held in _task. Mono
+            // does not repaint a grid for a change of cell colours, so each is invalidated.
             StatusShow(dataGridView1);
             StatusShow2(dataGridView2);
+            dataGridView1.Invalidate();
+            dataGridView2.Invalidate();
         }
 
         #endregion

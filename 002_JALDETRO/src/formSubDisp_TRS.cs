@@ -384,9 +384,9 @@ namespace JALDETRO
             tmRefresh.Start();
         }
         /// <summary>
-        /// After an abort or a communication error, the error flag is cleared. When offline, the
-        /// online read is cancelled and regular reading is restarted; otherwise the monitor flags
-        /// are reset.
+        /// After an abort or a communication error, the error flag is cleared. When online, the
+        /// online items are read again and regular reading is restarted; otherwise the monitor
+        /// flags are reset.
         /// </summary>
         private void _writeThread_OnComplete(object sender, EventArgs e)
         {
@@ -394,7 +394,7 @@ namespace JALDETRO
             if (_writeThread.Abort || _task.DownloadloadComunicationError == true)
             {
                 _task.DownloadloadComunicationError = false;
-                if (_task.OnlineStat == OnlineStatus._Offline)
+                if (_task.OnlineStat != OnlineStatus._Offline)
                 {
                     _task.ReadCancel(_nTargetEqNo, EListType._OnlineRD);
                     _task.ThreadRegularReadingStart();
@@ -426,8 +426,8 @@ namespace JALDETRO
                     Thread.Sleep(100);
                 }
                 // MenuFlg false moves on toward online by reading device info. MenuFlg true ends
-                // the session: the port is closed when online, and regular reading resumes when
-                // offline.
+                // the menu's transfer: the port is closed when offline, and regular reading resumes
+                // when online.
                 if (!MenuFlg)
                 {
                     _task.ReadDeviceInfor(_nTargetEqNo, EListType._ReadDeviceInfor);
@@ -441,7 +441,7 @@ namespace JALDETRO
                     {
                         if (_task.ComPortOpen)
                         {
-                            if (_task.OnlineStat != OnlineStatus._Offline)
+                            if (_task.OnlineStat == OnlineStatus._Offline)
                             {
                                 _task.QTCCom.PortClose();
                                 _task.ComPortOpen = false;
@@ -668,7 +668,7 @@ namespace JALDETRO
                     {
                         if (_task.ComPortOpen)
                         {
-                            if (_task.OnlineStat != OnlineStatus._Offline)
+                            if (_task.OnlineStat == OnlineStatus._Offline)
                             {
                                 _task.QTCCom.PortClose();
                                 _task.ComPortOpen = false;

@@ -32,22 +32,19 @@ namespace JALDETRO.Tests
             throw new Exception("no combo cell");
         }
 
-        // Chooses item index in a combo cell as the user does. Mono's DataGridView never marks the
-        // current cell dirty (IsCurrentCellDirty stays false, NotifyCurrentCellDirty only repaints
-        // and CurrentCellDirtyStateChanged is never raised), so the test does what .NET's editing
-        // control does on a choice: marks the cell dirty and raises CurrentCellDirtyStateChanged.
-        // From there the program's own handlers run (CommitEdit, then CellValueChanged).
-        static void Choose(formMain main, int col, int row, int index)
+        // Chooses item index in a combo cell as the user does: the editing ComboBox takes the item
+        // and raises SelectionChangeCommitted, as a click on the open list does; from there the
+        // program's own handlers run (CurrentCellDirtyStateChanged, CommitEdit, CellValueChanged).
+        internal static void Choose(formMain main, int col, int row, int index)
         {
             var g = main.dataGridView1;
-            var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Ui.Any);
+            Assert.True(Ui.WaitFor(() => !g[col, row].ReadOnly, 3000));
+            // Set after the wait: the online refresh may move the current cell meanwhile.
             g.CurrentCell = g[col, row];
-            Ui.WaitFor(() => !g[col, row].ReadOnly, 3000);
             g.BeginEdit(true);
-            ((ComboBox)g.EditingControl).SelectedIndex = index;
-            dirty.SetValue(g, true);
-            typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", Ui.Any).Invoke(g, new object[] { EventArgs.Empty });
-            dirty.SetValue(g, false);
+            var combo = (ComboBox)g.EditingControl;
+            combo.SelectedIndex = index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", Ui.Any).Invoke(combo, new object[] { EventArgs.Empty });
             g.EndEdit();
             Ui.Pump(300);
         }
@@ -93,12 +90,16 @@ namespace JALDETRO.Tests
                 }
                 Assert.Equal(60, task.DataRD[Common.GetDicKey(9, 1)]);
 
-                // The 32-bit items are written only offline on device data (CellClick node 11,
-                // SettingHighLowItem). Going offline from the button closes the port and turns the
-                // data into screen values, so the test leaves online the way RefreshScreen does
-                // (polling stopped, port still open, device data kept), as after a failed re-upload.
-                task.OnlineStat = OnlineStatus._OnlinetoOfflineDuring;
-                Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 5000));
+                // The 32-bit items are written only offline on device data with the port open
+                // (CellClick node 11): offline, File > Upload reads the device's data and closes the
+                // port; the online/offline button opens it again and shows the transfer window,
+                // and the grid is used meanwhile.
+                Ui.Call(main, "btnOnlineOffline_Click");
+                Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 10000));
+                Ui.Call(main, "uploadUToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => !main._trsDlg.Visible && task.MainDispEnable && task.RDFStat == ERDFs._QTCFile, 60000));
+                Ui.Call(main, "btnOnlineOffline_Click");
+                Assert.True(main._trsDlg.Visible && task.ComPortOpen);
                 Ui.SelectGroup(main, 11);
                 using (var pad = new Ui.DialogDriver("Tenkey", f =>
                 {

@@ -174,6 +174,19 @@ namespace JALDETRO.Tests
                 Assert.Equal(ERDFs._ScreenSettingValue, task.RDFStat);
                 Assert.Equal(want, (int)task.DataScreenSetting[key]);
                 Assert.Equal(want, (int)task.DataRD[key]);
+
+                // Opened and closed again and again: no window is left for Mono's finalizer, which
+                // would dispose it off the UI thread and end the program.
+                var shown = new System.Collections.Generic.List<Form>();
+                for (int i = 0; i < 3; i++)
+                    using (Drive(() => { var f = OpenForm<formSettingDisp>(); if (f == null) return false; shown.Add(f); f.Close(); return true; }))
+                        task.SettingProc(task.OCK.ConnectNo, row, col, main);
+                Assert.True(shown.Count == 3 && shown.All(f => f.IsDisposed));
+                shown.Clear();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Ui.SelectGroup(main, 1);
+                Assert.Equal(1, task.SelectedNodeNo);
                 Ui.Close(main);
             }
         }

@@ -17,22 +17,11 @@ namespace JALDETRO.Tests
         static void SetDeviceWord(TaskMgr task, ushort item, ushort ch, string hex) =>
             Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(task.OCK.ConnectNo, item, 1, ch, 0, hex, true, true));
 
-        // Chooses item index in a combo cell as the user does; Mono's DataGridView never marks the
-        // cell dirty, so the test does what .NET's editing control does (see GridEditTests).
+        // Chooses item index in a combo cell as the user does (GridEditTests.Choose); the write is
+        // followed by a read of the related items while the main tab is disabled.
         static void Choose(formMain main, int col, int row, int index)
         {
-            var g = main.dataGridView1;
-            var dirty = typeof(DataGridView).GetField("isCurrentCellDirty", Ui.Any);
-            Assert.True(Ui.WaitFor(() => !g[col, row].ReadOnly, 3000));
-            // Set after the wait: the online refresh may move the current cell meanwhile.
-            g.CurrentCell = g[col, row];
-            g.BeginEdit(true);
-            ((ComboBox)g.EditingControl).SelectedIndex = index;
-            dirty.SetValue(g, true);
-            typeof(DataGridView).GetMethod("OnCurrentCellDirtyStateChanged", Ui.Any).Invoke(g, new object[] { EventArgs.Empty });
-            dirty.SetValue(g, false);
-            g.EndEdit();
-            // The write is followed by a read of the related items while the main tab is disabled.
+            GridEditTests.Choose(main, col, row, index);
             Assert.True(Ui.WaitFor(() => Ui.Field<TaskMgr>(main, "_task").MainDispEnable, 5000));
             Ui.Pump(300);
         }
@@ -54,11 +43,8 @@ namespace JALDETRO.Tests
                 Assert.True(dlg.Visible);
                 var g1 = Ui.Field<DataGridView>(dlg, "dataGridView1");
                 var g2 = Ui.Field<DataGridView>(dlg, "dataGridView2");
-                // Mono's cell Clone hands every cell of a column the template's style object, so a
-                // colour set on one row lands on all four; give each cell its own style, as .NET does.
-                foreach (var g in new[] { g1, g2 })
-                    foreach (DataGridViewRow r in g.Rows)
-                        foreach (DataGridViewCell c in r.Cells) c.Style = new DataGridViewCellStyle(c.Style);
+                int painted = 0;
+                g1.Paint += (s, e) => painted++;
 
                 // Grid column c shows bit 16 - c: 0x0012 is columns 12 and 15, 0x8000 column 1.
                 SetDeviceWord(task, 103, 1, "0012");
@@ -70,6 +56,9 @@ namespace JALDETRO.Tests
                 SetDeviceWord(task, 103, 1, "0002");
                 Assert.True(Ui.WaitFor(() => !Red(g1, 12, 0), 5000));
                 Assert.True(Red(g1, 15, 0));
+                // The window is drawn anew with the changed bits, not only its cells recoloured.
+                painted = 0;
+                Assert.True(Ui.WaitFor(() => painted > 0, 2000));
                 Ui.Close(main);
             }
         }

@@ -72,6 +72,7 @@ namespace JALDETRO.Tests
                 Assert.Equal(before + 2, boxes.Count);
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(0, task.DataRD[Common.GetDicKey(153, 0)]);
+                Ui.AssertMonitorGoesOn(main, task);
                 Ui.Close(main);
             }
         }

@@ -83,6 +83,17 @@ namespace JALDETRO.Tests
             return main;
         }
 
+        // Online and polling: a value changed on the device (PV of CH1) comes back by itself, and no
+        // communication-error banner shows.
+        public static void AssertMonitorGoesOn(formMain main, TaskMgr task)
+        {
+            string key = Common.GetDicKey(100, 1);
+            int value = task.DataRD[key] == 123 ? 321 : 123;
+            TestEnv.WriteItem(task, 100, 1, value);
+            Assert.True(WaitFor(() => task.DataRD[key] == value, 10000));
+            Assert.False(Field<Label>(main, "lblErrDisp").Visible);
+        }
+
         public const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
         // Calls one of the program's event handlers as its control would.

@@ -29,15 +29,23 @@ namespace JALDETRO.Tests
                 Ui.Call(main, "uploadUToolStripMenuItem_Click");
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(dflt, task.DataRD[key]);
+                Ui.AssertMonitorGoesOn(main, task);
 
-                // Offline: a value changed on the device is read in.
+                // Offline: a value changed on the device is read in; the screen holds device data
+                // and the port is closed again, with no reading going on.
                 Ui.Call(main, "btnOnlineOffline_Click");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 10000));
+                Assert.Equal(ERDFs._ScreenSettingValue, task.RDFStat);
                 Assert.Equal(2, (int)task.Sendcomm.ConnectChk_WhenOfflining(999));
                 TestEnv.WriteItem(task, 44, 2, 1234);
                 Ui.Call(main, "uploadUToolStripMenuItem_Click");
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(1234, task.DataRD[key]);
+                Ui.Pump(1500);
+                Assert.Equal(ERDFs._QTCFile, task.RDFStat);
+                Assert.Equal(Properties.Resources.msg036, Ui.Field<Label>(main, "lblReadStatus").Text);
+                Assert.Equal(OnlineStatus._Offline, task.OnlineStat);
+                Assert.False(task.ComPortOpen);
                 Ui.Close(main);
             }
         }
@@ -83,12 +91,18 @@ namespace JALDETRO.Tests
                 Assert.True(TransferEnds(main, task));
                 Assert.Equal(10000, TestEnv.ReadItem(task, 44, 1));
                 Assert.True(task.ComErrorNo > 0);
+                Ui.AssertMonitorGoesOn(main, task);
 
                 Ui.Call(main, "communicationErrorMToolStripMenuItem_Click");
                 var grid = Ui.Field<DataGridView>(Ui.Field<formError>(main, "_ComErrorDlg"), "dataGridView1");
                 Assert.True(Ui.WaitFor(() => grid.Rows.Count == task.ComErrorNo, 5000));
                 Assert.Equal("CH" + task.ComErrorLst.CHIndex[0], grid[2, 0].Value);
                 Assert.Equal(Properties.Resources.formError_ComError_04, grid[3, 0].Value);
+
+                // A download that writes every item: the monitor goes on after it as well.
+                Ui.Call(main, "downloadDToolStripMenuItem_Click");
+                Assert.True(TransferEnds(main, task));
+                Ui.AssertMonitorGoesOn(main, task);
                 Ui.Close(main);
             }
         }
