@@ -52,7 +52,8 @@ namespace JALDETRO
 
         /// <summary>
         /// One row per item of the SIF list: single items by their own key, blocks as consecutive
-        /// commands. Names come from the model's FormSIF monitor names in the same order.
+        /// commands. The serial number's row is named as the item; the information block's rows
+        /// take the model's FormSIF monitor names in order.
         /// </summary>
         private void formSIF_Load(object sender, EventArgs e)
         {
@@ -81,10 +82,12 @@ namespace JALDETRO
                 }
             }
 
+            // The first row is the serial number (item 98); the monitor names follow from the second.
             dataGridView1.Rows.Clear();
-            for (int i = 0; i < _keys.Count; i++)
+            dataGridView1.Rows.Add(Properties.Resources.Com_0132, "");
+            for (int i = 1; i < _keys.Count; i++)
             {
-                dataGridView1.Rows.Add(Properties.Resources.ResourceManager.GetString(prefix + i.ToString("00")), "");
+                dataGridView1.Rows.Add(Properties.Resources.ResourceManager.GetString(prefix + (i - 1).ToString("00")), "");
             }
         }
 

@@ -77,13 +77,13 @@ namespace JALDETRO
             // 
             this.Label8.Location = new System.Drawing.Point(12, 140);
             this.Label8.Name = "Label8";
-            this.Label8.Size = new System.Drawing.Size(356, 22);
+            this.Label8.Size = new System.Drawing.Size(356, 40);
             this.Label8.TabIndex = 5;
             // 
             // Button1
             // 
             this.Button1.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.Button1.Location = new System.Drawing.Point(268, 174);
+            this.Button1.Location = new System.Drawing.Point(268, 188);
             this.Button1.Name = "Button1";
             this.Button1.Size = new System.Drawing.Size(100, 32);
             this.Button1.TabIndex = 6;
@@ -96,7 +96,7 @@ namespace JALDETRO
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(186)))), ((int)(((byte)(215)))), ((int)(((byte)(166)))));
             this.CancelButton = this.Button1;
-            this.ClientSize = new System.Drawing.Size(380, 218);
+            this.ClientSize = new System.Drawing.Size(380, 232);
             this.Controls.Add(this.Label1);
             this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.Label2);

@@ -3,8 +3,8 @@
 #   stubs/device/start.sh [stand-in options, e.g. --model QTC1-R --usb]
 # Builds what is missing, links a socat pty pair (program side: $PTY, default /dev/ttyUSB90, so
 # the program's port list shows it; creating it needs root), starts the stand-in, then runs the
-# program under Mono from its output folder with ptyfix.so preloaded. The stand-in and socat are
-# stopped when the program exits. Needs a display (a desktop, or run this under xvfb-run -a).
+# program under Mono from its output folder with ptyfix.so preloaded and stubs/ on PATH (for the
+# Device Manager stand-in). The stand-in and socat are stopped when the program exits. Needs a display (a desktop, or run this under xvfb-run -a).
 # In the program, choose $PTY as the communication port. Stand-in log: $RUN/device.log.
 set -e
 DEV=$(cd "$(dirname "$0")" && pwd)
@@ -32,4 +32,4 @@ sleep 1
 kill -0 $STANDIN || { cat "$RUN/device.log" >&2; exit 1; }
 
 cd "$OUT"
-MONO_HELP_VIEWER="$ROOT/stubs/helpviewer.sh" LD_PRELOAD="$LIB" MONO_IOMAP=all mono JALDETRO.exe
+PATH="$ROOT/stubs:$PATH" MONO_HELP_VIEWER="$ROOT/stubs/helpviewer.sh" LD_PRELOAD="$LIB" MONO_IOMAP=all mono JALDETRO.exe

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,10 +57,6 @@ namespace JALDETRO.Tests
                 Assert.Equal(5, task.OCK.ConnectNo);
                 Assert.Equal(System.IO.Ports.Parity.Odd, task.OCK.Com.Parity);
                 Assert.Equal(System.IO.Ports.StopBits.Two, task.OCK.Com.Stopbit);
-
-                // Device Manager is a Windows host program: here the shell start finds no devmgmt.msc.
-                var ex = Assert.Throws<TargetInvocationException>(() => Ui.Call(main, "btnDeviceMng_Click"));
-                Assert.IsType<System.ComponentModel.Win32Exception>(ex.InnerException);
                 Ui.Close(main);
             }
         }

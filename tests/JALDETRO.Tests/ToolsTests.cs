@@ -114,6 +114,8 @@ namespace JALDETRO.Tests
                 var grid = Ui.Field<DataGridView>(sif, "dataGridView1");
                 Assert.True(Ui.WaitFor(() => sif.Visible && (string)grid[1, 0].Value == "12345", 15000),
                     $"{sif.Visible} [{grid[1, 0].Value}] {task.OnlineStat} {task.DataRD[Common.GetDicKey(98, 0)]} {task.DataEmpty[Common.GetDicKey(98, 0)]} {Ui.Field<object>(sif, "_readThread") != null}");
+                Assert.Equal(Properties.Resources.Com_0132, grid[0, 0].Value);
+                Assert.Equal(Properties.Resources.FormSIF_M_00, grid[0, 1].Value);
                 Assert.Equal(OnlineStatus._Offline, task.OnlineStat);
 
                 string program = null, device = null;
@@ -167,7 +169,7 @@ namespace JALDETRO.Tests
         }
 
         [Fact]
-        public void HelpRunsTheViewerWithTheHelpFile()
+        public void HelpAndDeviceManagerRunTheirHostStandIns()
         {
             string log = Path.Combine(Path.GetTempPath(), "jaldetro-help-" + Guid.NewGuid().ToString("N"));
             string viewer = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/helpviewer.sh"));
@@ -180,6 +182,13 @@ namespace JALDETRO.Tests
                 Click(main, "HelpMToolStripMenuItem");
                 Assert.True(Ui.WaitFor(() => File.Exists(log), 5000));
                 Assert.Equal(Path.Combine(Application.StartupPath, "TELRELOR-QTC101M_E.chm"), File.ReadAllText(log).Trim());
+
+                // Device Manager, from the communication panel: stubs/ on PATH, as the start command has it.
+                Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(viewer) + ":" + Environment.GetEnvironmentVariable("PATH"));
+                Environment.SetEnvironmentVariable("DEVMGMT_LOG", log + "-devmgmt");
+                Click(main, "CommunicationConditionCToolStripMenuItem");
+                main.btnDeviceMng.PerformClick();
+                Assert.True(Ui.WaitFor(() => File.Exists(log + "-devmgmt") && File.ReadAllText(log + "-devmgmt").Contains(dev.Port), 5000));
                 Ui.Close(main);
             }
         }
