@@ -4,7 +4,8 @@
 # Builds what is missing, links a socat pty pair (program side: $PTY, default /dev/ttyUSB90, so
 # the program's port list shows it; creating it needs root), starts the stand-in, then runs the
 # program under Mono from its output folder with ptyfix.so preloaded and stubs/ on PATH (for the
-# Device Manager stand-in). The stand-in and socat are stopped when the program exits. Needs a display (a desktop, or run this under xvfb-run -a).
+# Device Manager stand-in). The stand-in and socat are stopped when the program exits. Needs a
+# display (a desktop, or run this under xvfb-run -a).
 # In the program, choose $PTY as the communication port. Stand-in log: $RUN/device.log.
 set -e
 DEV=$(cd "$(dirname "$0")" && pwd)

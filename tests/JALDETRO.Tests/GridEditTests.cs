@@ -97,7 +97,8 @@ namespace JALDETRO.Tests
                 Ui.Call(main, "btnOnlineOffline_Click");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 10000));
                 Ui.Call(main, "uploadUToolStripMenuItem_Click");
-                Assert.True(Ui.WaitFor(() => !main._trsDlg.Visible && task.MainDispEnable && task.RDFStat == ERDFs._QTCFile, 60000));
+                Assert.True(Ui.TransferEnds(main, task));
+                Assert.Equal(ERDFs._QTCFile, task.RDFStat);
                 Ui.Call(main, "btnOnlineOffline_Click");
                 Assert.True(main._trsDlg.Visible && task.ComPortOpen);
                 Ui.SelectGroup(main, 11);

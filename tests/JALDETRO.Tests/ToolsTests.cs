@@ -185,10 +185,11 @@ namespace JALDETRO.Tests
 
                 // Device Manager, from the communication panel: stubs/ on PATH, as the start command has it.
                 Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(viewer) + ":" + Environment.GetEnvironmentVariable("PATH"));
-                Environment.SetEnvironmentVariable("DEVMGMT_LOG", log + "-devmgmt");
+                string devLog = log + "-devmgmt";
+                Environment.SetEnvironmentVariable("DEVMGMT_LOG", devLog);
                 Click(main, "CommunicationConditionCToolStripMenuItem");
                 main.btnDeviceMng.PerformClick();
-                Assert.True(Ui.WaitFor(() => File.Exists(log + "-devmgmt") && File.ReadAllText(log + "-devmgmt").Contains(dev.Port), 5000));
+                Assert.True(Ui.WaitFor(() => File.Exists(devLog) && File.ReadAllText(devLog).Contains(dev.Port), 5000));
                 Ui.Close(main);
             }
         }

@@ -17,8 +17,6 @@ namespace JALDETRO.Tests
             Assert.Equal(2, (int)task.Sendcomm.ConnectChk_WhenOfflining(999));
         }
 
-        static bool TransferEnds(formMain main, TaskMgr task) =>
-            Ui.WaitFor(() => !main._trsDlg.Visible && task.MainDispEnable, 60000);
 
         [Fact]
         public void MonitorRefreshesAndShowsTheErrorBanner()
@@ -70,7 +68,7 @@ namespace JALDETRO.Tests
                 int before = boxes.Count;
                 Ui.Call(main, "dataClearRToolStripMenuItem_Click");
                 Assert.Equal(before + 2, boxes.Count);
-                Assert.True(TransferEnds(main, task));
+                Assert.True(Ui.TransferEnds(main, task));
                 Assert.Equal(0, task.DataRD[Common.GetDicKey(153, 0)]);
                 Ui.AssertMonitorGoesOn(main, task);
                 Ui.Close(main);

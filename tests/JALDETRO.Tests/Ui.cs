@@ -83,6 +83,11 @@ namespace JALDETRO.Tests
             return main;
         }
 
+        // A transfer started from the menu or the transfer window has ended: the window is hidden
+        // and the main display enabled again.
+        public static bool TransferEnds(formMain main, TaskMgr task) =>
+            WaitFor(() => !main._trsDlg.Visible && task.MainDispEnable, 60000);
+
         // Online and polling: a value changed on the device (PV of CH1) comes back by itself, and no
         // communication-error banner shows.
         public static void AssertMonitorGoesOn(formMain main, TaskMgr task)

@@ -10,9 +10,6 @@ namespace JALDETRO.Tests
 
 
 
-        static bool TransferEnds(formMain main, TaskMgr task) =>
-            Ui.WaitFor(() => !main._trsDlg.Visible && task.MainDispEnable, 60000);
-
         [Fact]
         public void UploadReadsTheDeviceOnlineAndOffline()
         {
@@ -27,7 +24,7 @@ namespace JALDETRO.Tests
                 short dflt = task.DataRD[key];
                 task.DataRD[key] = 4321;
                 Ui.Call(main, "uploadUToolStripMenuItem_Click");
-                Assert.True(TransferEnds(main, task));
+                Assert.True(Ui.TransferEnds(main, task));
                 Assert.Equal(dflt, task.DataRD[key]);
                 Ui.AssertMonitorGoesOn(main, task);
 
@@ -39,7 +36,7 @@ namespace JALDETRO.Tests
                 Assert.Equal(2, (int)task.Sendcomm.ConnectChk_WhenOfflining(999));
                 TestEnv.WriteItem(task, 44, 2, 1234);
                 Ui.Call(main, "uploadUToolStripMenuItem_Click");
-                Assert.True(TransferEnds(main, task));
+                Assert.True(Ui.TransferEnds(main, task));
                 Assert.Equal(1234, task.DataRD[key]);
                 Ui.Pump(1500);
                 Assert.Equal(ERDFs._QTCFile, task.RDFStat);
@@ -75,7 +72,7 @@ namespace JALDETRO.Tests
                 TestEnv.WriteItem(task, 42, 1, 12);
                 TestEnv.WriteItem(task, 44, 1, 20000);
                 Ui.Call(main, "uploadUToolStripMenuItem_Click");
-                Assert.True(TransferEnds(main, task));
+                Assert.True(Ui.TransferEnds(main, task));
                 Assert.Equal(QTC1DeviceVer._QTC42_FromV200, task.QTC42Ver);
                 // The device now reports a version before V200: download asks; No leaves the device as it was.
                 TestEnv.WriteItem(task, 142, 0, 0x0100);
@@ -88,7 +85,7 @@ namespace JALDETRO.Tests
                 Ui.Call(main, "downloadDToolStripMenuItem_Click");
                 Ui.Pump(2000);
                 Stall(dev, () => task.ComErrorNo > 0);
-                Assert.True(TransferEnds(main, task));
+                Assert.True(Ui.TransferEnds(main, task));
                 Assert.Equal(10000, TestEnv.ReadItem(task, 44, 1));
                 Assert.True(task.ComErrorNo > 0);
                 Ui.AssertMonitorGoesOn(main, task);
@@ -101,7 +98,7 @@ namespace JALDETRO.Tests
 
                 // A download that writes every item: the monitor goes on after it as well.
                 Ui.Call(main, "downloadDToolStripMenuItem_Click");
-                Assert.True(TransferEnds(main, task));
+                Assert.True(Ui.TransferEnds(main, task));
                 Ui.AssertMonitorGoesOn(main, task);
                 Ui.Close(main);
             }
