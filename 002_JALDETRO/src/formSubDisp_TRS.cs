@@ -664,6 +664,8 @@ namespace JALDETRO
                 }
                 else
                 {
+                    // A finished menu upload holds the device's data, online or offline.
+                    _task.RDFStat = ERDFs._QTCFile;
                     if (_task.QTCCom != null)
                     {
                         if (_task.ComPortOpen)
@@ -672,8 +674,6 @@ namespace JALDETRO
                             {
                                 _task.QTCCom.PortClose();
                                 _task.ComPortOpen = false;
-                                // RDFStat changes only on the branch that closes the port.
-                                _task.RDFStat = ERDFs._QTCFile;
                             }
                             else
                             {

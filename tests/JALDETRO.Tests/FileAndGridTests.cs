@@ -117,7 +117,7 @@ namespace JALDETRO.Tests
             }
         }
 
-        static void Type(formMain main, int col, int row, string text)
+        internal static void Type(formMain main, int col, int row, string text)
         {
             var g = main.dataGridView1;
             g.CurrentCell = g[col, row];

@@ -19,13 +19,27 @@ namespace JALDETRO.Tests
                 var main = Ui.StartMain(dev.Port);
                 var task = Ui.Field<TaskMgr>(main, "_task");
                 Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online, 60000));
-                // Online: a spoiled value comes back from the device.
+                // A value edited offline, then online by Connect (nothing sent): the upload puts the
+                // device's data in charge, and a spoiled value comes back from the device.
+                Ui.SelectGroup(main, 2);
+                object shown = main.dataGridView1[1, 0].Value;
+                Ui.Call(main, "btnOnlineOffline_Click");
+                Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Offline, 10000));
+                FileAndGridTests.Type(main, 1, 0, "60");
+                Assert.Equal("60", main.dataGridView1[1, 0].Value);
+                Ui.Call(main, "btnOnlineOffline_Click");
+                main._trsDlg.btnConnect.PerformClick();
+                Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online && !main._trsDlg.Visible, 30000));
                 string key = Common.GetDicKey(44, 2);
                 short dflt = task.DataRD[key];
                 task.DataRD[key] = 4321;
                 Ui.Call(main, "uploadUToolStripMenuItem_Click");
                 Assert.True(Ui.TransferEnds(main, task));
                 Assert.Equal(dflt, task.DataRD[key]);
+                Ui.Pump(1500);
+                Assert.Equal(ERDFs._QTCFile, task.RDFStat);
+                Assert.Equal(Properties.Resources.msg036, Ui.Field<Label>(main, "lblReadStatus").Text);
+                Assert.Equal(shown, main.dataGridView1[1, 0].Value);
                 Ui.AssertMonitorGoesOn(main, task);
 
                 // Offline: a value changed on the device is read in; the screen holds device data
