@@ -242,15 +242,13 @@ namespace JALDETRO {
             //   -00
             //    余の１
 
-            string szWrk = "0";
-            long nWrk = 1;
+            string szWrk = "";
 
             for(long z = szValue; z > 0; z = z / 2) {
-                szWrk += (szValue % 2) * nWrk;
-                nWrk *= 10;
+                szWrk = (szValue % 2) + szWrk;
                 szValue /= 2;
             }
-            return szWrk;
+            return szWrk.Length == 0 ? "0" : szWrk;
         }
         public static long BinToDec(string szValue) {
             //2進数から10進数
@@ -267,12 +265,12 @@ namespace JALDETRO {
             int i = 1;
             int nStenV = 1;
 
-            // The string is read as a decimal number, and its digits are weighted right to left by
-            // 1, 2, 4 and so on: "101" gives 1 + 0*2 + 1*4 = 5. Zero or a negative number gives 0.
-            // Eleven or more significant digits, or a non-digit, makes Convert.ToInt32 throw.
-            nWork = System.Convert.ToInt32(szValue);
-            for(int ni = nWork; ni > 0; ni /= 10) {
-                int nBitV = ni % 10;
+            // The string's digits are weighted right to left by
+            // 1, 2, 4 and so on: "101" gives 1 + 0*2 + 1*4 = 5. Zero or a null string gives 0.
+            // A sign or any other non-digit makes int.Parse throw.
+            szValue = (szValue ?? string.Empty).Trim();
+            for(nWork = szValue.Length - 1; nWork >= 0; nWork--) {
+                int nBitV = int.Parse(szValue[nWork].ToString());
 
                 //1-2-4-8-16-32-64-128 の順番でValueをたして値を作る
                 if(i == 1) {
