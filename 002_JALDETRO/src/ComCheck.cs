@@ -880,7 +880,7 @@ namespace JALDETRO
                                 szcom = _task.Com_Kmk[103];
 
                                 //181Bの項目が10CH分しかない為、4chはおかしくなる。　2012-06-25
-                                if (szCHNo == 1)
+                                if (szCHNo == 0 || szCHNo == 1)
                                 {
                                     // Channel 1 (and 0) use the base address of item 103.
                                     szcom = _task.Com_Kmk[103];
@@ -913,7 +913,7 @@ namespace JALDETRO
                                     _task.DataRD[szDataComment] = sDataComment;
 
                                     //ステータス監視モニタへ
-                                    _task.Mon1_StateFlag[szCHNo - 1].IntData = _task.DataRD[szDataComment];
+                                    _task.Mon1_StateFlag[szCHNo == 0 ? 0 : szCHNo - 1].IntData = _task.DataRD[szDataComment];
                                 }
                             }
                         }
@@ -1301,12 +1301,11 @@ namespace JALDETRO
 
                             //V1.55 QTC1 R/RF:V200になってから追加される通信項目(取扱説明書のバージョンで判定)、V200未満なら未対応項目は白表示にする、警告表示作成 Start
                             _task.RD_VER_number = QTC1_42VersionChk(1);
-                            // Below 512 sets QTC42Ver, while 512 or more sets QTC42Ver_CheckFlg;
-                            // the two branches write to different fields.
+                            // Below 512 and 512 or more both set QTC42Ver_CheckFlg.
                             if (_task.RD_VER_number < 512)
                             {
                                 //V200以前
-                                _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
+                                _task.QTC42Ver_CheckFlg = QTC1DeviceVer._QTC42_BeforeV200;
                             }
                             else
                             {
