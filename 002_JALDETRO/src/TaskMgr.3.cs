@@ -1431,7 +1431,7 @@ namespace JALDETRO {
                             break;
                         case EListType._WRITEALL_QTC1_2CH:
                             // QTC1-2CHのとき
-                            for (ushort i = 0; i < 3; i++) {
+                            for (ushort i = 0; i <= 3; i++) {
                                 for (ushort j = 1; j <= 2; j++) {
                                     rd.nCom = (ushort)(42 + i);			//	イベント入力/異常ステータス
                                     rd.hundredsDigit = j;

@@ -74,6 +74,22 @@ namespace JALDETRO.Tests
             System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("kill", sig + " " + pid) { UseShellExecute = false }).WaitForExit();
 
         [Fact]
+        public void DownloadToATwoChannelUnitWritesItsLowerScale()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-2"))
+            using (new Ui.BoxAnswerer(DialogResult.Yes))
+            {
+                var main = Ui.Online(dev, out var task);
+                int value = task.DataRD[Common.GetDicKey(45, 1)];
+                TestEnv.WriteItem(task, 45, 1, value + 100);
+                Ui.Call(main, "downloadDToolStripMenuItem_Click");
+                Assert.True(Ui.TransferEnds(main, task));
+                Assert.Equal(value, TestEnv.ReadItem(task, 45, 1));
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
         public void DownloadAsksAboutOverRangeWritesTheDeviceAndListsFailedItems()
         {
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
