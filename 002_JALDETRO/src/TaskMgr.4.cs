@@ -66,7 +66,7 @@ namespace JALDETRO
                         // printer's default paper size stays in use.
                         if (size.Kind == PaperKind.A4)
                         {
-                            p.PrinterSettings.DefaultPageSettings.PaperSize = size;
+                            p.DefaultPageSettings.PaperSize = size;
                             break;
                         }
                     }
@@ -130,6 +130,11 @@ namespace JALDETRO
 
                     // 印刷イメージを画面に表示
                     p.PrintPage += new PrintPageEventHandler(doc_PrintPage);
+                    p.BeginPrint += (s, ev) =>
+                    {
+                        _copyNumber = 1;
+                        _pageNumber = p.PrinterSettings.FromPage;
+                    };
                     using (PrintPreviewDialog ppd = new PrintPreviewDialog())
                     {
                         ppd.Document = p;
@@ -152,8 +157,8 @@ namespace JALDETRO
 
         /// <summary>
         /// Draws the captured image on each page, then decides whether more pages follow from
-        /// _pageNumber, _copyNumber, ToPage and Copies. _copyNumber is not reset in this method, so
-        /// it keeps its value from the previous print job.
+        /// _pageNumber, _copyNumber, ToPage and Copies. _copyNumber is not reset in this method; it
+        /// is reset when each print job begins.
         /// </summary>
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
