@@ -674,16 +674,15 @@ namespace JALDETRO
                             }
                             else
                             {
-                                // Multiplying by 10 happens in int and is then cast to short. A
-                                // value above 3276 wraps before the 20000 cap below is checked, so
-                                // the cap only catches results from 20010 up to 32767.
-                                DataScreenSetting[Common.GetDicKey(11, nCHNo)] = (short)(DataScreenSetting[Common.GetDicKey(11, nCHNo)] * 10);     // 表示下限値
-                                DataScreenSetting[Common.GetDicKey(12, nCHNo)] = (short)(DataScreenSetting[Common.GetDicKey(12, nCHNo)] * 10);     // 表示上限値
+                                // Multiplying by 10 happens in int, and the result is limited to
+                                // 20000 before it is cast to short, so a large value does not wrap.
+                                DataScreenSetting[Common.GetDicKey(11, nCHNo)] = (short)Math.Min(DataScreenSetting[Common.GetDicKey(11, nCHNo)] * 10, 20000);     // 表示下限値
+                                DataScreenSetting[Common.GetDicKey(12, nCHNo)] = (short)Math.Min(DataScreenSetting[Common.GetDicKey(12, nCHNo)] * 10, 20000);     // 表示上限値
 
                                 if (nCHNo == 1 || nCHNo == 3)
                                 {
-                                    DataScreenSetting[Common.GetDicKey(74, nCHNo)] = (short)(DataScreenSetting[Common.GetDicKey(74, nCHNo)] * 10);     // 表示下限値
-                                    DataScreenSetting[Common.GetDicKey(75, nCHNo)] = (short)(DataScreenSetting[Common.GetDicKey(75, nCHNo)] * 10);     // 表示上限値
+                                    DataScreenSetting[Common.GetDicKey(74, nCHNo)] = (short)Math.Min(DataScreenSetting[Common.GetDicKey(74, nCHNo)] * 10, 20000);     // 表示下限値
+                                    DataScreenSetting[Common.GetDicKey(75, nCHNo)] = (short)Math.Min(DataScreenSetting[Common.GetDicKey(75, nCHNo)] * 10, 20000);     // 表示上限値
                                 }
 
                                 if (DataScreenSetting[Common.GetDicKey(11, nCHNo)] > 20000)     // 表示下限値
