@@ -602,7 +602,7 @@ namespace JALDETRO
                     // Characters 4 and 5 of the reply hold the end code. "00" maps to OK, "0F" to
                     // a resend request, "F0" to an error end, and anything else is treated as no
                     // response.
-                    szRecvTemp = szRecv.Substring(4, 2);
+                    szRecvTemp = szRecv.Length >= 6 ? szRecv.Substring(4, 2) : "";
 
                     switch (szRecvTemp)
                     {
