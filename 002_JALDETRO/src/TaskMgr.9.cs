@@ -168,7 +168,7 @@ namespace JALDETRO
                             DataRD[Common.GetDicKey(82, i)] = inpSens_DC[1];
                             UpdateValue(Common.GetDicKey(82, i), inpSens_DC[1]);
                         }
-                        else if (DataScreenSetting[Common.GetDicKey(82, i)] < inpSens_DC[0])
+                        else if (DataRD[Common.GetDicKey(82, i)] < inpSens_DC[0])
                         {
                             DataRD[Common.GetDicKey(82, i)] = inpSens_DC[0];
                             UpdateValue(Common.GetDicKey(82, i), inpSens_DC[0]);
@@ -328,10 +328,10 @@ namespace JALDETRO
         private void LimitWhenChangeDownScaleValue_ForDownload(int nCHNo, ushort AlarmTypeCom, ushort AlarmValueCom)
         {
             short low;
-            // Unlike the up-scale version, this method reads and writes DataScreenSetting only, so
-            // DataRD is not changed here.
-            short upScale = DataScreenSetting[Common.GetDicKey(44, nCHNo)];
-            short downScale = DataScreenSetting[Common.GetDicKey(45, nCHNo)];
+            // As in the up-scale version, the alarm type is read from DataScreenSetting, while the
+            // scales and the alarm values are read and written in DataRD.
+            short upScale = DataRD[Common.GetDicKey(44, nCHNo)];
+            short downScale = DataRD[Common.GetDicKey(45, nCHNo)];
             int Scale = upScale - downScale;
 
             {
@@ -354,10 +354,10 @@ namespace JALDETRO
                 case 5://es silent PV and Description
                 case 6://es silent PV
                     {
-                        low = DataScreenSetting[Common.GetDicKey(45, nCHNo)];
-                        if (DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] < low)
+                        low = DataRD[Common.GetDicKey(45, nCHNo)];
+                        if (DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] < low)
                         {
-                            DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] = low;
+                            DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] = low;
                             UpdateValue(Common.GetDicKey(AlarmValueCom, nCHNo), low);
                         }
                     }
@@ -370,14 +370,14 @@ namespace JALDETRO
 
                     {
                         low = (short)-Scale;
-                        if (DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] < low)
+                        if (DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] < low)
                         {
-                            DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] = (short)(-Scale);
+                            DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] = (short)(-Scale);
                             UpdateValue(Common.GetDicKey(AlarmValueCom, nCHNo), (short)(-Scale));
                         }
-                        else if (DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] > (short)Scale)
+                        else if (DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] > (short)Scale)
                         {
-                            DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] = (short)Scale;
+                            DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] = (short)Scale;
                             UpdateValue(Common.GetDicKey(AlarmValueCom, nCHNo), (short)Scale);
                         }
                     }
@@ -389,9 +389,9 @@ namespace JALDETRO
                 case 11:
                 case 12:
                     {
-                        if (DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] > (short)Scale)
+                        if (DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] > (short)Scale)
                         {
-                            DataScreenSetting[Common.GetDicKey(AlarmValueCom, nCHNo)] = (short)Scale;
+                            DataRD[Common.GetDicKey(AlarmValueCom, nCHNo)] = (short)Scale;
                             UpdateValue(Common.GetDicKey(AlarmValueCom, nCHNo), (short)Scale);
                         }
                     }
