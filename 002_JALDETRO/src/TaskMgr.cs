@@ -703,17 +703,16 @@ namespace JALDETRO
             RunArr = this.GetItemList(EListType._OnlineRD, 0);
 
 
-            DataRD.Clear();
-            DataDefaut.Clear();
-            DataTemporary.Clear();
-            DataTemporary1.Clear();
-            DataCopy.Clear();
-            DataScreenSetting.Clear();
-            DataRead.Clear();
-            DataEmpty.Clear();
-
             for (int nunitno = 1; nunitno < SystemXML.Paramater.MaxConnect + 1; nunitno++)
             {
+                DataRD.Clear();
+                DataDefaut.Clear();
+                DataTemporary.Clear();
+                DataTemporary1.Clear();
+                DataCopy.Clear();
+                DataScreenSetting.Clear();
+                DataRead.Clear();
+                DataEmpty.Clear();
 
                 foreach (ComRWInf comindex in RunArr.ToList())
                 {
@@ -878,7 +877,7 @@ namespace JALDETRO
 
                 //VisualBasicのTextFieldParserを拡張して取得
                 Microsoft.VisualBasic.FileIO.TextFieldParser parser =
-                    new Microsoft.VisualBasic.FileIO.TextFieldParser("DadrQTC.dat");
+                    new Microsoft.VisualBasic.FileIO.TextFieldParser(DatFilePath);
 
                 parser.Delimiters = new string[] { "," };  //デリミタの指定
 
@@ -930,7 +929,7 @@ namespace JALDETRO
 
                 //VisualBasicのTextFieldParserを拡張して取得
                 Microsoft.VisualBasic.FileIO.TextFieldParser parser =
-                    new Microsoft.VisualBasic.FileIO.TextFieldParser("VersionInforQTC1.dat");
+                    new Microsoft.VisualBasic.FileIO.TextFieldParser(VersionDatFilePath);
 
                 parser.Delimiters = new string[] { "," };  //デリミタの指定
 
@@ -962,7 +961,7 @@ namespace JALDETRO
 
                 //VisualBasicのTextFieldParserを拡張して取得
                 Microsoft.VisualBasic.FileIO.TextFieldParser parser =
-                    new Microsoft.VisualBasic.FileIO.TextFieldParser("VersionInforQTC1_R.dat");
+                    new Microsoft.VisualBasic.FileIO.TextFieldParser(VersionDatFilePath_QTCR);
 
                 parser.Delimiters = new string[] { "," };  //デリミタの指定
 
@@ -991,7 +990,7 @@ namespace JALDETRO
 
                 //VisualBasicのTextFieldParserを拡張して取得
                 Microsoft.VisualBasic.FileIO.TextFieldParser parser =
-                    new Microsoft.VisualBasic.FileIO.TextFieldParser("VersionInforQTC1_HardWare01.dat");    //2014.6.2
+                    new Microsoft.VisualBasic.FileIO.TextFieldParser(VersionDatFilePath_HardWare01);    //2014.6.2
 
                 parser.Delimiters = new string[] { "," };  //デリミタの指定
 
@@ -1021,7 +1020,7 @@ namespace JALDETRO
 
                 //VisualBasicのTextFieldParserを拡張して取得
                 Microsoft.VisualBasic.FileIO.TextFieldParser parser =
-                    new Microsoft.VisualBasic.FileIO.TextFieldParser("VersionInforQAM1.dat");
+                    new Microsoft.VisualBasic.FileIO.TextFieldParser(VersionDatFilePath_QAM);
 
                 parser.Delimiters = new string[] { "," };  //デリミタの指定
 
@@ -1050,7 +1049,7 @@ namespace JALDETRO
 
                 //VisualBasicのTextFieldParserを拡張して取得
                 Microsoft.VisualBasic.FileIO.TextFieldParser parser =
-                    new Microsoft.VisualBasic.FileIO.TextFieldParser("VersionInforQAM1_HardWare01.dat");    //2014.6.2
+                    new Microsoft.VisualBasic.FileIO.TextFieldParser(VersionDatFilePath_QAM_HardWare01);    //2014.6.2
 
                 parser.Delimiters = new string[] { "," };  //デリミタの指定
 
@@ -1080,7 +1079,7 @@ namespace JALDETRO
 
                 //VisualBasicのTextFieldParserを拡張して取得
                 Microsoft.VisualBasic.FileIO.TextFieldParser parser =
-                    new Microsoft.VisualBasic.FileIO.TextFieldParser("VersionInforQHM1.dat");
+                    new Microsoft.VisualBasic.FileIO.TextFieldParser(VersionDatFilePath_QHM);
 
                 parser.Delimiters = new string[] { "," };  //デリミタの指定
 

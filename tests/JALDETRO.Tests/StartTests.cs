@@ -18,6 +18,15 @@ namespace JALDETRO.Tests
                 Assert.Equal(ERDFs._QTCFile, task.RDFStat);
                 Assert.Equal(2076, task.DataRD[Common.GetDicKey(0, 0)]);
                 Ui.Close(main);
+
+                // Started again from another folder, it reads the same tables and device.
+                System.Environment.CurrentDirectory = System.IO.Path.GetTempPath();
+                main = new formMain();
+                main.Show();
+                task = Ui.Field<TaskMgr>(main, "_task");
+                Assert.True(Ui.WaitFor(() => task.OnlineStat == OnlineStatus._Online, 60000));
+                Assert.Equal(2076, task.DataRD[Common.GetDicKey(0, 0)]);
+                Ui.Close(main);
             }
         }
 

@@ -15,7 +15,7 @@ namespace JALDETRO.Tests
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
             Environment.SetEnvironmentVariable("HOME", dir);
-            // The program reads its data files from the current folder (its own folder).
+            // The start command runs the program from its own folder.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             // The test host is not the program's folder (Application.StartupPath), so the data files
             // the program copies from there at its first start are put in place here.
