@@ -326,13 +326,7 @@ namespace JALDETRO
         /// </summary>
         private void SendComplete()
         {
-            if (OnComplete != null)
             {
-                EventArgs oArgs = new EventArgs();
-                // Subscribers run before the model and flag fields below are refreshed. A handler
-                // reading QTCType or the flag words sees the values from the previous read.
-                OnComplete(this, oArgs);
-
                 // Skipped when SIFReadFlg is set. The catch block clears it, so after an exception
                 // the model and flags are still worked out from whatever DataRD holds.
                 if (SIFReadFlg == false)
@@ -444,6 +438,13 @@ namespace JALDETRO
                         _task.OutPutTypeFlag[i - 1] = _task.DataRD[Common.GetDicKey(135, i)];
                         _task.InPutTypeFlag[i - 1] = _task.DataRD[Common.GetDicKey(136, i)];
                     }
+                }
+
+                // Subscribers run after the model and flag fields above are refreshed.
+                if (OnComplete != null)
+                {
+                    EventArgs oArgs = new EventArgs();
+                    OnComplete(this, oArgs);
                 }
             }
         }
