@@ -361,6 +361,7 @@ namespace JALDETRO
             {
                 // Any exception ends the loop and is shown with the method name as the caption.
                 // SendComplete and the flag reset below still run.
+                _task.Download_WriteError = true;
                 string em;
                 em = e.Message;
                 MessageBox.Show(em, System.Reflection.MethodBase.GetCurrentMethod().Name);
