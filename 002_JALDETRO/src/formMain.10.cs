@@ -294,6 +294,7 @@ namespace JALDETRO
 
 
 
+            this.ResumeLayout();
         }
         private void dataGridView1_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
