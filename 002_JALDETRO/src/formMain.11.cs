@@ -324,8 +324,16 @@ namespace JALDETRO
                     }
                     // The ranges of PV, RA and FA are rewritten every pass so that a range change
                     // on the device also changes the stored scale.
-                    graph1.SetScalLow(N, chidx * 7, (int)_task.OCK.UDS.DnShow[CHNO - 1]);
-                    graph1.SetScalHigh(N, chidx * 7, (int)_task.OCK.UDS.UpShow[CHNO - 1]);
+                    if (_task.QTCType == QTC1Device._QHM && CHNO == 3)
+                    {
+                        graph1.SetScalLow(N, chidx * 7, 0);
+                        graph1.SetScalHigh(N, chidx * 7, 100);
+                    }
+                    else
+                    {
+                        graph1.SetScalLow(N, chidx * 7, (int)_task.OCK.UDS.DnShow[CHNO - 1]);
+                        graph1.SetScalHigh(N, chidx * 7, (int)_task.OCK.UDS.UpShow[CHNO - 1]);
+                    }
                     graph1.SetScalLow(N, chidx * 7 + 1, (int)_task.OCK.UDS.DnShow[CHNO - 1]);
                     graph1.SetScalHigh(N, chidx * 7 + 1, (int)_task.OCK.UDS.UpShow[CHNO - 1]);
                     graph1.SetScalLow(N, chidx * 7 + 2, (int)_task.OCK.UDS.DnShow[CHNO - 1]);
