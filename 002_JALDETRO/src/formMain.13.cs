@@ -419,13 +419,14 @@ namespace JALDETRO
         /// <returns>エラー時 true</returns>
         internal bool DataClear()
         {
-            // Sends command 3695 with data "0000" to the connected device. It returns true only
-            // when ComErrMk reports something other than normal.
+            // Sends command 3695 with data "0000" to the connected device. It returns true when
+            // ComErrMk reports something other than normal or the send throws.
             bool ret = false;
+            int TimeOut = 0;
+            bool timeoutRaised = false;
             try
             {
                 _task.ComPortOpen = false;
-                int TimeOut;
                 int nClient = _task.OCK.ConnectNo;
                 // Right of a four-character string returns it unchanged.
                 string szCommand = API.Right("3695", 4);
@@ -438,6 +439,7 @@ namespace JALDETRO
                 // The clear gets 3000 plus DeviceTimeout as its timeout. The earlier timeout is
                 // put back on both result paths.
                 _task.QTCCom.TimeOut = 3000 + _task.DeviceTimeout;
+                timeoutRaised = true;
                 szRecv = _task.Sendcomm.WriteDT(szAddr, szData, szCommand, (short)3);
                 Ecst err = _task.ComErrMk(nClient, szRecv);
                 if (err == Ecst._OK)
@@ -452,7 +454,11 @@ namespace JALDETRO
             }
             catch (Exception)
             {
-                return ret;
+                if (timeoutRaised)
+                {
+                    _task.QTCCom.TimeOut = TimeOut;
+                }
+                return true;
             }
             return ret;
         }
