@@ -141,7 +141,7 @@ namespace JALDETRO
                                     // in place.
                                     CreateComboboxInput((sbyte)i, _task.InPutTypeFlag[i]);
                                 }
-                                Data = (ushort)_task.GetComNoFromDatagridviewcell(Nodenum, 3, 0);
+                                Data = (ushort)_task.GetComNoFromDatagridviewcell(Nodenum, 1, 0);
                                 UpdateComboboxValue(2, "Select_Main_Tani_", 1, Data, true, false);
                                 Data = (ushort)_task.GetComNoFromDatagridviewcell(Nodenum, 4, 0);
                                 UpdateComboboxValue(3, "Select_Main_Samp_", 4, Data, true, false);
