@@ -517,10 +517,15 @@ namespace JALDETRO
             }
             else
             {
-                // For QTC1-4 and QTC1-2 only 1 selects Yes. A stored 2 is shown as No here.
+                // For QTC1-4 and QTC1-2, 1 selects Yes. A stored 2 selects CUnet when QTC42Ver shows
+                // that button, and is shown as No otherwise.
                 if (Com == 1)
                 {
                     this.ComYes.Checked = true;
+                }
+                else if (Com == 2 && _task.QTC42Ver != 0)
+                {
+                    this.ComCunet.Checked = true;
                 }
                 else
                 {

@@ -100,6 +100,28 @@ namespace JALDETRO.Tests
         }
 
         [Fact]
+        public void ModelChangeShowsTheUnitsCUnetOption()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4"))
+            using (new Ui.BoxAnswerer(DialogResult.Yes))
+            {
+                var pre = TestEnv.NewTask(dev.Port);
+                TestEnv.WriteItem(pre, 138, 0, 2);
+                pre.QTCCom.PortClose();
+                var main = StartOnline(dev, out var task);
+                bool cunet = false;
+                using (var d = new Ui.DialogDriver("formOptionSet", f =>
+                {
+                    cunet = Ui.Field<RadioButton>(f, "ComCunet").Checked;
+                    f.Close();
+                }))
+                    Click(main, "modelChangeOToolStripMenuItem");
+                Assert.True(cunet);
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
         public void SifWindowReadsTheDeviceAndAboutShowsItsVersion()
         {
             using (var dev = new DeviceStandIn("--model", "QTC1-4"))
