@@ -708,6 +708,7 @@ namespace JALDETRO
             if (_readThread != null)
             {
                 _readThread.OnComplete -= _readThread_OnComplete;
+                _readThread.OnComplete -= _intreadThread_OnComplete;
                 _readThread.ReadAbort();                //スレッドを停止
                 // Unlike a stopped write, a stopped read still raises the display update requests.
                 _task.SubDispUpdateReq = true;
@@ -779,6 +780,7 @@ namespace JALDETRO
             if (_readThread != null)
             {
                 _readThread.OnComplete -= _readThread_OnComplete;
+                _readThread.OnComplete -= _intreadThread_OnComplete;
                 _readThread.ReadAbort();                //スレッドを停止
                 _readThread = null;
             }
