@@ -10,7 +10,7 @@
 set -e
 DEV=$(cd "$(dirname "$0")" && pwd)
 ROOT=$(cd "$DEV/../.." && pwd)
-OUT="$ROOT/002_JALDETRO/bin/Debug/net48"
+OUT="$ROOT/JALDETRO/bin/Debug/net48"
 PTY=${PTY:-/dev/ttyUSB90}
 RUN=${RUN:-/tmp/jaldetro-device}
 LIB="$DEV/bin/ptyfix.so"
@@ -18,7 +18,7 @@ LIB="$DEV/bin/ptyfix.so"
 [ -n "$DISPLAY" ] || { echo "no display: run it under xvfb-run -a, or from a desktop" >&2; exit 1; }
 [ -f "$LIB" ] || { mkdir -p "$DEV/bin" && gcc -shared -fPIC -o "$LIB" "$DEV/ptyfix.c" -ldl; }
 [ -f "$DEV/bin/Debug/net48/Device.exe" ] || dotnet build "$DEV/Device.csproj" -v q -nologo
-[ -f "$OUT/JALDETRO.exe" ] || dotnet build "$ROOT/002_JALDETRO/JALDETRO.csproj" -v q -nologo
+[ -f "$OUT/JALDETRO.exe" ] || dotnet build "$ROOT/JALDETRO/JALDETRO.csproj" -v q -nologo
 
 mkdir -p "$RUN"
 socat pty,raw,echo=0,link="$PTY" pty,raw,echo=0,link="$RUN/device-pty" 2>"$RUN/socat.log" &
