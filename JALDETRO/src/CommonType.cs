@@ -234,7 +234,7 @@ namespace JALDETRO
         _QHM_HardVer01		    // QHM1、ハード Ver.01
     }
 
-    // Com_Skc[] item numbers used by name (the literal twins are in TaskMgr.9.cs)
+    // Com_Skc[] item numbers used by name (the literal twins are in TaskMgr.DownloadLimits.cs)
     public enum ECom_Skc
     {
         _UpperScaleValueInputAndScalingInput = 10,
@@ -258,7 +258,7 @@ namespace JALDETRO
         _DecimalPoint = 171
     }
 
-    // Alarm type values (items 17 to 20); grouped as in TaskMgr.9.cs LimitWhenChangeUpScaleValue_ForDownload
+    // Alarm type values (items 17 to 20); grouped as in TaskMgr.DownloadLimits.cs LimitWhenChangeUpScaleValue_ForDownload
     public enum EAlarmType
     {
         _InputErrorAlarm = 0,
