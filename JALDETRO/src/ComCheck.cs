@@ -560,7 +560,7 @@ namespace JALDETRO
                             _task.RD_VER_number = QTC1_42VersionChk(1);
                             // Standard units compare against 512, a different scale from the
                             // R-type limit of 2.
-                            if (_task.RD_VER_number < 512)
+                            if (_task.RD_VER_number < Common.QTC42V200Num)
                             {
                                 _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
                             }
@@ -1302,7 +1302,7 @@ namespace JALDETRO
                             //V1.55 QTC1 R/RF:V200になってから追加される通信項目(取扱説明書のバージョンで判定)、V200未満なら未対応項目は白表示にする、警告表示作成 Start
                             _task.RD_VER_number = QTC1_42VersionChk(1);
                             // Below 512 and 512 or more both set QTC42Ver_CheckFlg.
-                            if (_task.RD_VER_number < 512)
+                            if (_task.RD_VER_number < Common.QTC42V200Num)
                             {
                                 //V200以前
                                 _task.QTC42Ver_CheckFlg = QTC1DeviceVer._QTC42_BeforeV200;
@@ -1636,7 +1636,7 @@ namespace JALDETRO
                             //V1.55 QTC1 R/RF:V200になってから追加される通信項目(取扱説明書のバージョンで判定)、V200未満なら未対応項目は白表示にする、警告表示作成 Start
                             _task.RD_VER_number_Check = QTC1_42VersionChk(1);
                             // Standard units use 512 as the V200 limit.
-                            if (_task.RD_VER_number_Check < 512)
+                            if (_task.RD_VER_number_Check < Common.QTC42V200Num)
                             {
                                 //V200以前
                                 _task.QTC42Ver_CheckFlg = QTC1DeviceVer._QTC42_BeforeV200;

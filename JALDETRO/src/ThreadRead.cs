@@ -214,7 +214,7 @@ namespace JALDETRO
                             {
                                 // A QTC42Ver of 0 has items 172 and 173 filled with zero rather
                                 // than read.
-                                if ((ushort)_task.QTC42Ver == 0)
+                                if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                                 {
                                     for (int j = 1; j <= 4; j++)
                                     {
@@ -396,7 +396,7 @@ namespace JALDETRO
                         // Item 142 is read as an unsigned 16-bit version word. Values below 512
                         // (0x0200) count as the older firmware. For example, 0x01FF gives
                         // BeforeV200 and 0x0200 gives FromV200.
-                        if ((ushort)_task.DataRD[Common.GetDicKey(142, 0)] < 512)
+                        if ((ushort)_task.DataRD[Common.GetDicKey(142, 0)] < Common.QTC42V200Num)
                         {
                             _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
                         }

@@ -447,15 +447,15 @@ namespace JALDETRO {
                                 // A version below 512 (0x0200) requires QTC42Ver to be 0, and 512
                                 // or above requires a nonzero QTC42Ver. The ushort cast turns
                                 // "FFFF" into 65535, which counts as high.
-                                if(n < 512) {
-                                    if(_task.QTC42Ver != 0) {
+                                if(n < Common.QTC42V200Num) {
+                                    if(_task.QTC42Ver != QTC1DeviceVer._QTC42_BeforeV200) {
                                         _task.NeedStopOnlineFlg = true;
                                     } else {
                                         _task.DataRD[KeyStr] = (short)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
                                         _task.DataEmpty[KeyStr] = false;
                                     }
                                 } else {
-                                    if(_task.QTC42Ver == 0) {
+                                    if(_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200) {
                                         _task.NeedStopOnlineFlg = true;
                                     } else {
                                         _task.DataRD[KeyStr] = (short)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));

@@ -165,7 +165,7 @@ namespace JALDETRO
                                 // the channel state off; QTCR units skip this check.
                                 if ((_task.QTCType != QTC1Device._QHM) && (_task.QTCType != QTC1Device._QAM) && (nCom == 0x0007) && (_task.QTCType != QTC1Device._QTCR))
                                 {
-                                    if ((int)(_task.QTC42Ver) == (int)QTC1DeviceVer._QTC42_BeforeV200 && _task.Mon1_StateFlag[nCh - 1].BitOFFCheck(1))
+                                    if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200 && _task.Mon1_StateFlag[nCh - 1].BitOFFCheck(1))
                                     {
                                         _task.DictionaryCopy(_task.DataTemporary, _task.DataRD, _task.GetItemList(EListType._AllRD, 0));
                                         if (nCh == 0)

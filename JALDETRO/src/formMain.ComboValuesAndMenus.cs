@@ -134,7 +134,7 @@ namespace JALDETRO
                                     // four stores are changed together so the read, screen and
                                     // temporary copies keep equal values.
                                     if (_nCom == 171 &&
-                                        (int)_task.QTC42Ver == 0 &&
+                                        _task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200 &&
                                         _task.DataRD[Common.GetDicKey(_nCom, (ushort)(i + 1))] == 1)
                                     {
                                         _task.DataRD[Common.GetDicKey(_nCom, (ushort)(i + 1))] = 0;
@@ -143,7 +143,7 @@ namespace JALDETRO
                                         _task.DataTemporary1[Common.GetDicKey(_nCom, (ushort)(i + 1))] = 0;
                                     }
                                     else if (_nCom == 71 &&
-                                        (int)_task.QTC42Ver == 0 &&
+                                        _task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200 &&
                                         _task.DataRD[Common.GetDicKey(_nCom, (ushort)(i + 1))] == 2)
                                     {
                                         _task.DataRD[Common.GetDicKey(_nCom, (ushort)(i + 1))] = 0;
@@ -152,7 +152,7 @@ namespace JALDETRO
                                         _task.DataTemporary1[Common.GetDicKey(_nCom, (ushort)(i + 1))] = 0;
                                     }
                                     else if (_nCom == 71 &&
-                                        (int)_task.QTC42Ver == 0 &&
+                                        _task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200 &&
                                         _task.DataRD[Common.GetDicKey(_nCom, (ushort)(i + 1))] == 3)
                                     {
                                         _task.DataRD[Common.GetDicKey(_nCom, (ushort)(i + 1))] = 1;

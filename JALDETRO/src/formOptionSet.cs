@@ -226,7 +226,7 @@ namespace JALDETRO
                     this.WiringTypeScrew.Visible = true;
                     this.WiringTypeConnector.Visible = true;
                     this.WiringTypeConnector.Location = new System.Drawing.Point(135, 22);
-                    if (_task.QTC42Ver == 0)
+                    if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                     {
                         this.ComCunet.Visible = false;
                     }
@@ -400,7 +400,7 @@ namespace JALDETRO
                     this.WiringTypeScrew.Visible = true;
                     this.WiringTypeConnector.Visible = true;
                     this.WiringTypeConnector.Location = new System.Drawing.Point(135, 22);
-                    if (_task.QTC42Ver == 0)
+                    if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                     {
                         this.ComCunet.Visible = false;
                     }
@@ -523,7 +523,7 @@ namespace JALDETRO
                 {
                     this.ComYes.Checked = true;
                 }
-                else if (Com == 2 && _task.QTC42Ver != 0)
+                else if (Com == 2 && _task.QTC42Ver != QTC1DeviceVer._QTC42_BeforeV200)
                 {
                     this.ComCunet.Checked = true;
                 }
@@ -1065,7 +1065,7 @@ namespace JALDETRO
             {
                 // With QTC42Ver 0 the CUnet button is hidden for QTC1-4/QTC1-2, so only "P" or "0"
                 // is appended.
-                if (_task.QTC42Ver == 0)
+                if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                 {
                     if (ComYes.Checked == true)
                     {
@@ -2489,7 +2489,7 @@ namespace JALDETRO
                     this.WiringTypeScrew.Visible = true;
                     this.WiringTypeConnector.Visible = true;
                     this.WiringTypeConnector.Location = new System.Drawing.Point(135, 22);
-                    if (_task.QTC42Ver == 0)
+                    if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                     {
                         this.ComCunet.Visible = false;
                     }
@@ -2657,7 +2657,7 @@ namespace JALDETRO
                     this.WiringTypeScrew.Visible = true;
                     this.WiringTypeConnector.Visible = true;
                     this.WiringTypeConnector.Location = new System.Drawing.Point(135, 22);
-                    if (_task.QTC42Ver == 0)
+                    if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                     {
                         this.ComCunet.Visible = false;
                     }
