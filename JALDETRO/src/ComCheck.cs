@@ -1052,7 +1052,7 @@ namespace JALDETRO
                         _task.DataRD[Common.GetDicKey(141, 0)].ToString();    //内部御設定情報の記録
                     }
 
-                    //Issue1578、初期値画面の設定値とQTCの設定値で比較
+                    //初期値画面の設定値とQTCの設定値で比較
                     if (_task.RDFStat == ERDFs._ScreenSettingValue)
                     {
                         for (int i = 0; i < 4; i++)

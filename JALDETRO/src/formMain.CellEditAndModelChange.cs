@@ -8,7 +8,6 @@ namespace JALDETRO
 {
     public partial class formMain : Form
     {
-        //Change “ResetNodeColors” method to resolve issue - 25-Nov-2023 Start
         private void ResetNodeColors(TreeNodeCollection nodes)
         {
             // Every node in the tree is reset, depth first, to the default colours.
@@ -55,7 +54,6 @@ namespace JALDETRO
                 ResetNodeColorsRecursively(childNode);
             }
         }
-        //Change “ResetNodeColors” method to resolve issue - 25-Nov-2023 End
 
         private void communicationErrorMToolStripMenuItem_Click(object sender, EventArgs e)
         {

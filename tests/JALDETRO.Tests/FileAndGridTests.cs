@@ -7,7 +7,7 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Jobs 10-16: setting files, parameter tree and help, grid edits, status flags, set synchronisation.
+    // Setting files, parameter tree and help, grid edits, status flags, set synchronisation.
     public class FileAndGridTests
     {
         // Answers the next file dialog (Mono's FileDialog form) with the given path; null keeps the

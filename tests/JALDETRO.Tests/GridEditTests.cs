@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Job 14: grid drop-downs, the value-entry dialog and the 32-bit items.
+    // Grid drop-downs, the value-entry dialog and the 32-bit items.
     public class GridEditTests
     {
 

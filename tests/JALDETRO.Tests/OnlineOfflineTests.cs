@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // The online/offline button with the transfer window, and going offline (issue 9, job 4).
+    // The online/offline button with the transfer window, and going offline.
     public class OnlineOfflineTests
     {
 

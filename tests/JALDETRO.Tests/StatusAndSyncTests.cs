@@ -7,8 +7,8 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Job 15: the status-flag window follows the device's state words while online.
-    // Job 16: with synchronisation enabled a group-1 choice is written to all four channels.
+    // The status-flag window follows the device's state words while online.
+    // With synchronisation enabled a group-1 choice is written to all four channels.
     public class StatusAndSyncTests
     {
 

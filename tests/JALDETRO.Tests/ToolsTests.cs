@@ -7,8 +7,8 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Jobs 17-22 of issue 9 (graph and logging, model change, SIF, firmware update, version
-    // information, help) and the data tables of issue 8.
+    // Graph and logging, model change, SIF, firmware update, version information, help, and the
+    // data tables.
     public class ToolsTests
     {
 

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Monitoring, the flag-clear selection and data clear (issue 9, jobs 5, 8, 9).
+    // Monitoring, the flag-clear selection and data clear.
     public class TransferTests
     {
 

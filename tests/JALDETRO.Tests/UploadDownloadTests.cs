@@ -4,7 +4,7 @@ using Xunit;
 
 namespace JALDETRO.Tests
 {
-    // Upload and download of all settings, and the items a download could not write (issue 9, jobs 6, 7).
+    // Upload and download of all settings, and the items a download could not write.
     public class UploadDownloadTests
     {
 
