@@ -1194,7 +1194,7 @@ namespace JALDETRO
             {
                 #region プロトコルバージョン
                 //プロトコルバージョンを読み込む
-                ushort _szCom = (ushort)0;
+                ushort _szCom = 0;
                 // Item 0 is the PRS number.
                 string _szItem = _task.Com_Kmk[(int)_szCom];
 
@@ -1377,7 +1377,7 @@ namespace JALDETRO
             {
                 #region プロトコルバージョン
                 //プロトコルバージョンを読み込む
-                ushort _szCom = (ushort)2;
+                ushort _szCom = 2;
                 // Item 2 holds the option word; bit 4 marks the 4-channel option.
                 string _szItem = _task.Com_Kmk[(int)_szCom];
 
@@ -1450,7 +1450,7 @@ namespace JALDETRO
             try
             {
                 // Item 88 is the reply delay time.
-                ushort _szCom = (ushort)88;
+                ushort _szCom = 88;
                 string _szItem = _task.Com_Kmk[(int)_szCom];
                 _task.ComPortOpen = false;
 
@@ -1555,7 +1555,7 @@ namespace JALDETRO
             {
                 #region プロトコルバージョン
                 //プロトコルバージョンを読み込む
-                ushort _szCom = (ushort)0;
+                ushort _szCom = 0;
                 string _szItem = _task.Com_Kmk[(int)_szCom];
 
                 string szret = string.Empty;
@@ -1701,7 +1701,7 @@ namespace JALDETRO
             {
                 #region 2か4CH接続判定
                 //プロトコルバージョンを読み込む
-                ushort _szCom = (ushort)2;
+                ushort _szCom = 2;
                 string _szItem = _task.Com_Kmk[(int)_szCom];
                 string szret = string.Empty;
 
@@ -2011,7 +2011,7 @@ namespace JALDETRO
             {
                 #region 2か4CH接続判定
                 //プロトコルバージョンを読み込む
-                ushort _szCom = (ushort)2;
+                ushort _szCom = 2;
                 string _szItem = _task.Com_Kmk[(int)_szCom];
 
                 string szret;
@@ -2165,7 +2165,7 @@ namespace JALDETRO
             {
                 #region プロトコルバージョン
                 //プロトコルバージョンを読み込む
-                ushort _szCom = (ushort)142;
+                ushort _szCom = 142;
                 // Item 142 is the firmware version word.
                 string _szItem = _task.Com_Kmk[(int)_szCom];
 
@@ -2243,7 +2243,7 @@ namespace JALDETRO
             {
                 #region プロトコルバージョン
                 //プロトコルバージョンを読み込む
-                ushort _szCom = (ushort)142;
+                ushort _szCom = 142;
                 string _szItem = _task.Com_Kmk[(int)_szCom];
 
                 string szret = string.Empty;

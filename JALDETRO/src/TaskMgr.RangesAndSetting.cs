@@ -963,7 +963,7 @@ namespace JALDETRO
                     UInt32 L_Value;
                     ushort comNo = (ushort)e.dataInfor.Tag1;
                     ushort tagNO = (ushort)e.dataInfor.Tag2;
-                    ushort cntflag = (ushort)1;
+                    ushort cntflag = 1;
                     int portNo = OCK.ConnectNo;
                     if (((uint)e.dataInfor.CurrentValue != val) && (this.RDFStat == ERDFs._QTCFile))
                     {

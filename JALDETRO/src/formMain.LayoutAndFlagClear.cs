@@ -29,7 +29,7 @@ namespace JALDETRO
             int index = 0;
 
             //最小フォントサイズ(メインメニューは９　その他はそれ以下にならないように
-            int MAX90Size = (int)18;
+            int MAX90Size = 18;
             float MIN90Size = 9.75f;
             int MAX105Size = 13;
 
