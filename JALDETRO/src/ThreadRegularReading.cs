@@ -444,8 +444,8 @@ namespace JALDETRO {
                             if(Err == Ecst._OK) {
                                 KeyStr = Common.GetDicKey(142, 0);
                                 ushort n = (ushort)API.ConvHexToInt(_task.QTCCom.GetNData(null, 1));
-                                // A version below 512 (0x0200) requires QTC42Ver to be 0, and 512
-                                // or above requires a nonzero QTC42Ver. The ushort cast turns
+                                // A version below 512 (0x0200) requires QTC42Ver to be before V200, and 512
+                                // or above requires it not to be. The ushort cast turns
                                 // "FFFF" into 65535, which counts as high.
                                 if(n < Common.QTC42V200Num) {
                                     if(_task.QTC42Ver != QTC1DeviceVer._QTC42_BeforeV200) {

@@ -129,7 +129,7 @@ namespace JALDETRO
                                 }
                                 else
                                 {
-                                    // With QTC42Ver at 0, command 171 value 1 and command 71
+                                    // Before V200, command 171 value 1 and command 71
                                     // values 2 and 3 are mapped down: 171 1→0, 71 2→0, 71 3→1. All
                                     // four stores are changed together so the read, screen and
                                     // temporary copies keep equal values.

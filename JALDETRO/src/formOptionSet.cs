@@ -1063,7 +1063,7 @@ namespace JALDETRO
             }
             else
             {
-                // With QTC42Ver 0 the CUnet button is hidden for QTC1-4/QTC1-2, so only "P" or "0"
+                // Before V200 the CUnet button is hidden for QTC1-4/QTC1-2, so only "P" or "0"
                 // is appended.
                 if (_task.QTC42Ver == QTC1DeviceVer._QTC42_BeforeV200)
                 {
