@@ -684,29 +684,6 @@ namespace JALDETRO
                                     DataScreenSetting[Common.GetDicKey(74, nCHNo)] = (short)Math.Min(DataScreenSetting[Common.GetDicKey(74, nCHNo)] * 10, 20000);     // 表示下限値
                                     DataScreenSetting[Common.GetDicKey(75, nCHNo)] = (short)Math.Min(DataScreenSetting[Common.GetDicKey(75, nCHNo)] * 10, 20000);     // 表示上限値
                                 }
-
-                                if (DataScreenSetting[Common.GetDicKey(11, nCHNo)] > 20000)     // 表示下限値
-                                {
-                                    DataScreenSetting[Common.GetDicKey(11, nCHNo)] = 20000;
-                                }
-
-                                if (DataScreenSetting[Common.GetDicKey(12, nCHNo)] > 20000)     // 表示上限値
-                                {
-                                    DataScreenSetting[Common.GetDicKey(12, nCHNo)] = 20000;
-                                }
-
-                                if (nCHNo == 1 || nCHNo == 3)
-                                {
-                                    if (DataScreenSetting[Common.GetDicKey(74, nCHNo)] > 20000)     // 表示下限値
-                                    {
-                                        DataScreenSetting[Common.GetDicKey(74, nCHNo)] = 20000;
-                                    }
-
-                                    if (DataScreenSetting[Common.GetDicKey(75, nCHNo)] > 20000)     // 表示下限値
-                                    {
-                                        DataScreenSetting[Common.GetDicKey(75, nCHNo)] = 20000;
-                                    }
-                                }
                             }
                             CopyFromDataScreenSettingToDataRD(Common.GetDicKey(11, nCHNo));
                             CopyFromDataScreenSettingToDataRD(Common.GetDicKey(12, nCHNo));
