@@ -102,26 +102,22 @@ namespace JALDETRO
                         switch (dlg.PrinterSettings.PrintRange)
                         {
                             case PrintRange.AllPages:
-                                // Sets the first page that doc_PrintPage counts from. The page
-                                // range for every option ends up at or near page 1.
-                                _pageNumber = 1;
+                                // The page range for every option ends up at or near page 1;
+                                // doc_PrintPage counts from FromPage, set when the job begins.
                                 p.PrinterSettings.FromPage = 1;
                                 p.PrinterSettings.ToPage = 1;
                                 break;
                             case PrintRange.CurrentPage:
-                                _pageNumber = 1;
                                 p.PrinterSettings.FromPage = 1;
                                 p.PrinterSettings.ToPage = 1;
                                 break;
                             case PrintRange.Selection:
-                                _pageNumber = 2;
                                 p.PrinterSettings.FromPage = 2;
                                 p.PrinterSettings.ToPage = 3;
                                 break;
                             case PrintRange.SomePages:
                                 // With SomePages, FromPage and ToPage are kept as the user entered
                                 // them.
-                                _pageNumber = dlg.PrinterSettings.FromPage;
                                 break;
                             default:
                                 break;
