@@ -326,126 +326,124 @@ namespace JALDETRO
         /// </summary>
         private void SendComplete()
         {
+            // Skipped when SIFReadFlg is set. The catch block clears it, so after an exception
+            // the model and flags are still worked out from whatever DataRD holds.
+            if (SIFReadFlg == false)
             {
-                // Skipped when SIFReadFlg is set. The catch block clears it, so after an exception
-                // the model and flags are still worked out from whatever DataRD holds.
-                if (SIFReadFlg == false)
+                // Key (0,0) holds the product number, checked in both serial and USB forms. If
+                // it matches no known number, the last branch treats the unit as a QTC2/QTC4.
+                if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_Spec
+                    || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_Spec)
                 {
-                    // Key (0,0) holds the product number, checked in both serial and USB forms. If
-                    // it matches no known number, the last branch treats the unit as a QTC2/QTC4.
-                    if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_Spec
-                        || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_Spec)
+                    _task.QTC1SpecFlg = true;
+                    _task.Option_InforFlag.IntData = _task.DataRD[Common.GetDicKey(2, 0)];
+                    if (_task.Option_InforFlag.BitONCheck(4) == true)
                     {
-                        _task.QTC1SpecFlg = true;
-                        _task.Option_InforFlag.IntData = _task.DataRD[Common.GetDicKey(2, 0)];
-                        if (_task.Option_InforFlag.BitONCheck(4) == true)
-                        {
-                            _task.QTCType = QTC1Device._QTC4;
-                        }
-                        else
-                        {
-                            _task.QTCType = QTC1Device._QTC2;
-                        }
-                        _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
-                        _task.NeedCheckQTC1TypeLblFlg = true;
-                    }
-                    else if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_R
-                        || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_R)
-                    {
-                        _task.QTC1SpecFlg = false;
-                        _task.QTCType = QTC1Device._QTCR;
-                        _task.RD_VER_number = _task.Sendcomm.QTC1_42VersionChk(1);
-                        // Version values below 2 count as the older firmware. For example, 1 maps
-                        // to BeforeV200 and 2 maps to FromV200.
-                        if (_task.RD_VER_number < 2)
-                        {
-                            _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
-                        }
-                        else
-                        {
-                            _task.QTC42Ver = QTC1DeviceVer._QTC42_FromV200;
-                        }
-                        _task.NeedCheckQTC1TypeLblFlg = true;
-                    }                    
-                    else if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_QAM
-                        || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_QAM)
-                    {
-                        _task.QTC1SpecFlg = false;
-                        _task.QTCType = QTC1Device._QAM;
-                        _task.NeedCheckQTC1TypeLblFlg = true;
-                    }
-                    else if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_QHM
-                        || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_QHM)
-                    {
-                        _task.QTC1SpecFlg = false;
-                        _task.QTCType = QTC1Device._QHM;
-                        _task.NeedCheckQTC1TypeLblFlg = true;
+                        _task.QTCType = QTC1Device._QTC4;
                     }
                     else
                     {
-                        _task.QTC1SpecFlg = false;
-                        _task.Option_InforFlag.IntData = _task.DataRD[Common.GetDicKey(2, 0)];
-                        if (_task.Option_InforFlag.BitONCheck(4) == true)
-                        {
-                            _task.QTCType = QTC1Device._QTC4;
-                        }
-                        else
-                        {
-                            _task.QTCType = QTC1Device._QTC2;
-                        }
-                        // Item 142 is read as an unsigned 16-bit version word. Values below 512
-                        // (0x0200) count as the older firmware. For example, 0x01FF gives
-                        // BeforeV200 and 0x0200 gives FromV200.
-                        if ((ushort)_task.DataRD[Common.GetDicKey(142, 0)] < Common.QTC42V200Num)
-                        {
-                            _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
-                        }
-                        else
-                        {
-                            _task.QTC42Ver = QTC1DeviceVer._QTC42_FromV200;
-                        }
-                        _task.NeedCheckQTC1TypeLblFlg = true;
+                        _task.QTCType = QTC1Device._QTC2;
                     }
-
-                    _task.CommunnicationFlag.IntData = _task.DataRD[Common.GetDicKey(138, 0)];
-
-                    _task.EventOptionFlag.IntData = _task.DataRD[Common.GetDicKey(141, 0)];
-
-                    _task.HeaterTypeFlag = _task.DataRD[Common.GetDicKey(140, 0)];
-
-                    // Left-pads the hex text to four characters. For example, 0x1A3 becomes
-                    // "01A3".
-                    _task.RD_VER_number_text = API.Right("0000" + API.ConvShortToHex(_task.DataRD[Common.GetDicKey(142, 0)]), 4);
-
-                    // All four monitor-1 status words are copied. StatusReadedFlg is set only
-                    // while the USB mode is not yet confirmed.
-                    for (int i = 0; i < 4; i++)
-                    {
-                        _task.Mon1_StateFlag[i].IntData = _task.DataRD[Common.GetDicKey(103, i + 1)];
-                        if (_task.USBModeConfirmedFlg == false)
-                        {
-                            _task.StatusReadedFlg = true;
-                        }
-                    }
-                    for (int i = 0; i < 4; i++)
-                    {
-                        _task.Mon2_StateFlag[i].IntData = _task.DataRD[Common.GetDicKey(104, i + 1)];
-                    }
-
-                    // Channels 1 to 4 map to array slots 0 to 3.
-                    for (int i = 1; i <= 4; i++)
-                    {
-                        _task.OutPutTypeFlag[i - 1] = _task.DataRD[Common.GetDicKey(135, i)];
-                        _task.InPutTypeFlag[i - 1] = _task.DataRD[Common.GetDicKey(136, i)];
-                    }
+                    _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
+                    _task.NeedCheckQTC1TypeLblFlg = true;
                 }
-
-                // Subscribers run after the model and flag fields above are refreshed.
-                if (OnComplete != null)
+                else if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_R
+                    || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_R)
                 {
-                    EventArgs oArgs = new EventArgs();
-                    OnComplete(this, oArgs);
+                    _task.QTC1SpecFlg = false;
+                    _task.QTCType = QTC1Device._QTCR;
+                    _task.RD_VER_number = _task.Sendcomm.QTC1_42VersionChk(1);
+                    // Version values below 2 count as the older firmware. For example, 1 maps
+                    // to BeforeV200 and 2 maps to FromV200.
+                    if (_task.RD_VER_number < 2)
+                    {
+                        _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
+                    }
+                    else
+                    {
+                        _task.QTC42Ver = QTC1DeviceVer._QTC42_FromV200;
+                    }
+                    _task.NeedCheckQTC1TypeLblFlg = true;
+                }                    
+                else if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_QAM
+                    || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_QAM)
+                {
+                    _task.QTC1SpecFlg = false;
+                    _task.QTCType = QTC1Device._QAM;
+                    _task.NeedCheckQTC1TypeLblFlg = true;
                 }
+                else if (_task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_QHM
+                    || _task.DataRD[Common.GetDicKey(0, 0)] == _task.QTCPRSNo_USB_QHM)
+                {
+                    _task.QTC1SpecFlg = false;
+                    _task.QTCType = QTC1Device._QHM;
+                    _task.NeedCheckQTC1TypeLblFlg = true;
+                }
+                else
+                {
+                    _task.QTC1SpecFlg = false;
+                    _task.Option_InforFlag.IntData = _task.DataRD[Common.GetDicKey(2, 0)];
+                    if (_task.Option_InforFlag.BitONCheck(4) == true)
+                    {
+                        _task.QTCType = QTC1Device._QTC4;
+                    }
+                    else
+                    {
+                        _task.QTCType = QTC1Device._QTC2;
+                    }
+                    // Item 142 is read as an unsigned 16-bit version word. Values below 512
+                    // (0x0200) count as the older firmware. For example, 0x01FF gives
+                    // BeforeV200 and 0x0200 gives FromV200.
+                    if ((ushort)_task.DataRD[Common.GetDicKey(142, 0)] < Common.QTC42V200Num)
+                    {
+                        _task.QTC42Ver = QTC1DeviceVer._QTC42_BeforeV200;
+                    }
+                    else
+                    {
+                        _task.QTC42Ver = QTC1DeviceVer._QTC42_FromV200;
+                    }
+                    _task.NeedCheckQTC1TypeLblFlg = true;
+                }
+
+                _task.CommunnicationFlag.IntData = _task.DataRD[Common.GetDicKey(138, 0)];
+
+                _task.EventOptionFlag.IntData = _task.DataRD[Common.GetDicKey(141, 0)];
+
+                _task.HeaterTypeFlag = _task.DataRD[Common.GetDicKey(140, 0)];
+
+                // Left-pads the hex text to four characters. For example, 0x1A3 becomes
+                // "01A3".
+                _task.RD_VER_number_text = API.Right("0000" + API.ConvShortToHex(_task.DataRD[Common.GetDicKey(142, 0)]), 4);
+
+                // All four monitor-1 status words are copied. StatusReadedFlg is set only
+                // while the USB mode is not yet confirmed.
+                for (int i = 0; i < 4; i++)
+                {
+                    _task.Mon1_StateFlag[i].IntData = _task.DataRD[Common.GetDicKey(103, i + 1)];
+                    if (_task.USBModeConfirmedFlg == false)
+                    {
+                        _task.StatusReadedFlg = true;
+                    }
+                }
+                for (int i = 0; i < 4; i++)
+                {
+                    _task.Mon2_StateFlag[i].IntData = _task.DataRD[Common.GetDicKey(104, i + 1)];
+                }
+
+                // Channels 1 to 4 map to array slots 0 to 3.
+                for (int i = 1; i <= 4; i++)
+                {
+                    _task.OutPutTypeFlag[i - 1] = _task.DataRD[Common.GetDicKey(135, i)];
+                    _task.InPutTypeFlag[i - 1] = _task.DataRD[Common.GetDicKey(136, i)];
+                }
+            }
+
+            // Subscribers run after the model and flag fields above are refreshed.
+            if (OnComplete != null)
+            {
+                EventArgs oArgs = new EventArgs();
+                OnComplete(this, oArgs);
             }
         }
     }
