@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ZedGraph;
@@ -62,6 +63,13 @@ namespace ShinkoTechChart
             _zed.GraphPane.XAxis.Type = AxisType.Date;
             _zed.GraphPane.XAxis.Scale.Format = "HH:mm:ss";
             _zed.GraphPane.XAxis.Title.IsVisible = false;
+            // The chart never shows ZedGraph's scroll bars, yet ZedGraph sets their values on each
+            // repaint. Under Mono, moving a bar that has a window scrolls it and waits for an X event
+            // that a worker thread's message pump (the transfer progress window) can take first,
+            // which hangs the repaint. The bars got their windows in ZedGraph's constructor; disposed,
+            // they have none, and setting their values moves nothing.
+            foreach (ScrollBar bar in _zed.Controls.OfType<ScrollBar>().ToList())
+                bar.Dispose();
             Controls.Add(_zed);
             _timer.Tick += timer_Tick;
         }
