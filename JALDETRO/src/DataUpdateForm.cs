@@ -498,7 +498,7 @@ namespace JALDETRO
 
                 // Only OK_End lets the run continue. Every other status closes QTCCom, clears
                 // ComPortOpen and shows a message. SumSend_ReplySts is written only on
-                // UpdateSumSend's reply-parsing and exception paths.
+                // UpdateSumSend's reply-parsing, error-reply and exception paths.
                 switch (SumSend_ReplySts)
                 {
                     case CheckSumSend_ReplyStatus.OK_End:
@@ -724,6 +724,14 @@ namespace JALDETRO
                     {
                         UpdateNewVerInforText("");
                     }
+
+                    //機種が一致していない場合（異常）
+                    if (this._task.QTCFWFileRead != QTCTypeFWFileRead._QHM_HardVer01)
+                    {
+                        OutputMsgBox_DifferenceQTCType();
+                        err = Err.Error;
+                        return err;
+                    }
                 }
 
                 else
@@ -904,6 +912,15 @@ namespace JALDETRO
                 {
                     //ファイル書き込み前のブートモード移行
                     err = UpdateStartGouzuSendInCaseCheckChangedPort();
+                    if (err != Err.NoError)
+                    {
+                        ErrorWriteStepNo = WriteErrorStep._UpdateStartGozuSendStepError;
+                        //ポートをクローズ
+                        _task.QTCCom.PortClose();
+                        _task.ComPortOpen = false;
+                        OutputMsgBox(err);
+                        return err;
+                    }
 
                     //機種情報の確認
                     err = ChangeQTCInforText();
@@ -1938,7 +1955,7 @@ namespace JALDETRO
             DataType = "0";
             SendDivnum = "";
 
-            StartOffset = 0;
+            StartOffset = -1;
 
             try
             {
@@ -1950,10 +1967,8 @@ namespace JALDETRO
                 checkSum = 0;
                 foreach (HexLoadData HexData in this.Hex.HexData)
                 {
-                    // Zero doubles as the unset marker here. A record at offset 0 does not fix the
-                    // base, so the next record re-seeds StartOffset and AddCount from its own
-                    // Offset.
-                    if (StartOffset == 0)
+                    // The first record fixes the base, a record at offset 0 included.
+                    if (StartOffset == -1)
                     {
                         StartOffset = HexData.Offset;
                         AddCount = StartOffset;
@@ -2117,6 +2132,7 @@ namespace JALDETRO
                 if (Ret != Ecst._OK)
                 {
                     _task.ComUpdate_ComPortOpen = false;
+                    SumSend_ReplySts = CheckSumSend_ReplyStatus.Other_Error;
                     if (Ret == Ecst._ReSendRequest)
                     {
                         return DataUpdateForm.Err.GouzuSend_ReSendRequest;
@@ -3016,7 +3032,7 @@ namespace JALDETRO
                         {
                             // HexData[i] exists only if parseLine stored a record for line i. When
                             // it did not, the index throws, and the i-- in the catch keeps i equal
-                            // to the record count for the next line.
+                            // to the record count for the next line; reading goes on.
                             if (this.Hex.HexData[i].Offset == _task.HexStartWriteAddrNo)
                             {
                                 HexStartAddr = i;
@@ -3024,8 +3040,6 @@ namespace JALDETRO
                         }
                         catch
                         {
-                            ReadFileEndFlag = true;
-                            ReadFileOKFlag = false;
                             i--;
                         }
                     }

@@ -344,10 +344,9 @@ namespace JALDETRO
                             if (statearray.Contains(aa))
                             {
                                 cel.Value = aa;
-
-                                this._task.ComboxUpdateDataFlg = false;
                             }
                         }
+                        this._task.ComboxUpdateDataFlg = false;
                     }
                 }
             }

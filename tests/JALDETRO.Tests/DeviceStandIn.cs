@@ -12,7 +12,10 @@ namespace JALDETRO.Tests
         static int next = new Random().Next(100, 900);
         public readonly string Port;
         readonly string devSide;
-        readonly Process socat, device;
+        readonly Process socat;
+        Process device;
+        // The stand-in's console: one line a frame it answered (see stubs/device/Device.cs).
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Frames = new System.Collections.Concurrent.ConcurrentQueue<string>();
 
         public DeviceStandIn(params string[] args)
         {
@@ -21,10 +24,23 @@ namespace JALDETRO.Tests
             devSide = Path.Combine(Path.GetTempPath(), "jaldetro-dev" + n);
             socat = Start("socat", $"pty,raw,echo=0,link={Port} pty,raw,echo=0,link={devSide}");
             for (int i = 0; i < 50 && !(File.Exists(Port) && File.Exists(devSide)); i++) Thread.Sleep(100);
+            Run(args);
+        }
+
+        void Run(string[] args)
+        {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string exe = Path.GetFullPath(Path.Combine(bin, "../../../../../stubs/device/bin/Debug/net48/Device.exe"));
             device = Start("mono", $"\"{exe}\" --port {devSide} --dadr \"{Path.Combine(bin, "DadrQTC.dat")}\" " + string.Join(" ", args));
+            device.OutputDataReceived += (s, e) => { if (e.Data != null) Frames.Enqueue(e.Data); };
             Thread.Sleep(1500);
+        }
+
+        // Another unit on the same port, as when the user plugs a different one in.
+        public void Replace(params string[] args)
+        {
+            StopAnswering();
+            Run(args);
         }
 
         static Process Start(string file, string args)
@@ -36,6 +52,13 @@ namespace JALDETRO.Tests
             p.BeginOutputReadLine();
             p.BeginErrorReadLine();
             return p;
+        }
+
+        // The unit stops answering; its port stays.
+        public void StopAnswering()
+        {
+            device.Kill();
+            device.WaitForExit(3000);
         }
 
         public void Dispose()

@@ -190,6 +190,109 @@ namespace JALDETRO.Tests
             }
         }
 
+        // One Intel HEX record: type 00 data, 01 end, 04 upper address.
+        static string Record(int type, int address, params byte[] data)
+        {
+            var bytes = new[] { (byte)data.Length, (byte)(address >> 8), (byte)address, (byte)type }.Concat(data).ToArray();
+            return ":" + BitConverter.ToString(bytes).Replace("-", "") + ((byte)-bytes.Sum(b => b)).ToString("X2");
+        }
+
+        // The image offered to a QTC1-4 of hardware 0, in the settings folder where the update window reads it.
+        static void PutImage(params string[] lines) =>
+            File.WriteAllLines(Path.Combine(TestEnv.SettingsFolder, "QTC1 Software", "0201", "QTC1_0201.hex"), lines);
+
+        [Fact]
+        public void FirmwareUpdateReadsAnImageOpenedByAnAddressRecordAndWritesItsRecordsAtTheirAddresses()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4", "--ver", "0200", "--usb"))
+            using (new Ui.BoxAnswerer(DialogResult.OK))
+            {
+                var main = StartOnline(dev, out var task);
+                byte[] second = Enumerable.Repeat((byte)0xA5, 16).ToArray();
+                bool longImageWritable = false, done = false;
+                string log = null;
+                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                {
+                    // A long image whose first line sets the upper address: the window waits for the whole file.
+                    PutImage(Enumerable.Range(0, 0x10000).SelectMany(n => n % 0x1000 == 0 ? new[] { Record(4, 0, 0, (byte)(n >> 12)), Record(0, n * 16 & 0xFFFF, new byte[16]) } : new[] { Record(0, n * 16 & 0xFFFF, new byte[16]) }).Concat(new[] { Record(1, 0) }).ToArray());
+                    Ui.Field<Button>(f, "VerUpbtn").PerformClick();
+                    longImageWritable = Ui.Field<Button>(f, "WriteBtn").Enabled;
+                    Ui.WaitFor(() => Ui.Field<bool>(f, "FileLord"));
+                    // A record at 0, then records from 0x100 on.
+                    PutImage(new[] { Record(4, 0, 0, 0), Record(0, 0, new byte[16]) }.Concat(Enumerable.Range(16, 8).Select(n => Record(0, n * 16, second))).Concat(new[] { Record(1, 0) }).ToArray());
+                    Ui.Field<Button>(f, "VerUpbtn").PerformClick();
+                    Ui.Field<Button>(f, "WriteBtn").PerformClick();
+                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "WriteBtn").Enabled, 90000);
+                    log = Ui.Field<TextBox>(f, "NowDataShow").Text;
+                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
+                    f.Close();
+                }))
+                    Click(main, "softwareUpdateUToolStripMenuItem");
+                Assert.True(longImageWritable);
+                Assert.True(done, log);
+                Assert.Equal("0201", task.RD_VER_number_text);
+                Assert.Contains(dev.Frames, l => l.StartsWith("boot 0F 15 00 00 01 00 " + BitConverter.ToString(second).Replace("-", " ")));
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateStopsWhenNoPortAnswersInBootMode()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4", "--ver", "0200", "--usb"))
+            using (new Ui.BoxAnswerer(DialogResult.OK))
+            {
+                var main = StartOnline(dev, out var task);
+                string[] steps = null;
+                string log = null;
+                bool done = false;
+                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                {
+                    steps = Ui.Field<string[]>(f, "nowMessage");
+                    Ui.Field<Button>(f, "VerUpbtn").PerformClick();
+                    Ui.Field<Button>(f, "WriteBtn").PerformClick();
+                    // The unit has taken the boot-mode request, then answers no more.
+                    Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(f, "NowDataShow").Text.Contains(steps[3] + steps[0])));
+                    dev.StopAnswering();
+                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "WriteBtn").Enabled, 90000);
+                    log = Ui.Field<TextBox>(f, "NowDataShow").Text;
+                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
+                    f.Close();
+                }))
+                    Click(main, "softwareUpdateUToolStripMenuItem");
+                Assert.True(done, log);
+                // No image is sent.
+                Assert.DoesNotContain(steps[5], log);
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateRefusesTheImageWhenAnotherModelIsPluggedIn()
+        {
+            using (var dev = new DeviceStandIn("--model", "QTC1-4", "--ver", "0200", "--usb"))
+            using (new Ui.BoxAnswerer(DialogResult.OK))
+            {
+                var main = StartOnline(dev, out var task);
+                bool done = false;
+                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                {
+                    Ui.Field<Button>(f, "VerUpbtn").PerformClick();
+                    // The QTC1-4's image is loaded; a QHM1 takes the unit's place before the write.
+                    dev.Replace("--model", "QHM1", "--usb");
+                    Ui.Field<Button>(f, "WriteBtn").PerformClick();
+                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "VerUpbtn").Enabled, 90000);
+                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
+                    f.Close();
+                }))
+                    Click(main, "softwareUpdateUToolStripMenuItem");
+                Assert.True(done);
+                // The unit is not put in boot mode, and no image reaches it.
+                Assert.DoesNotContain(dev.Frames, l => l.StartsWith("boot"));
+                Ui.Close(main);
+            }
+        }
+
         [Fact]
         public void HelpAndDeviceManagerRunTheirHostStandIns()
         {
