@@ -156,6 +156,24 @@ namespace JALDETRO.Tests
             }
         }
 
+        // Opens the firmware update window from the menu and runs act, which starts a write; the window
+        // is closed once the run's closing message has turned button on again. Returns the window's log.
+        static (bool done, string log) Update(formMain main, Action<Form> act, string button = "WriteBtn")
+        {
+            bool done = false;
+            string log = null;
+            using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+            {
+                act(f);
+                done = Ui.WaitFor(() => Ui.Field<Button>(f, button).Enabled, 90000);
+                log = Ui.Field<TextBox>(f, "NowDataShow").Text;
+                if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
+                f.Close();
+            }))
+                Click(main, "softwareUpdateUToolStripMenuItem");
+            return (done, log);
+        }
+
         [Fact]
         public void FirmwareUpdateWritesTheImageAndReadsTheNewVersion()
         {
@@ -163,21 +181,15 @@ namespace JALDETRO.Tests
             using (new Ui.BoxAnswerer(DialogResult.OK))
             {
                 var main = StartOnline(dev, out var task);
-                string before = null, offered = null, log = null;
-                bool done = false;
-                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                string before = null, offered = null;
+                var (done, log) = Update(main, f =>
                 {
                     before = Ui.Field<Label>(f, "lblNowVerText").Text;
                     Ui.Field<Button>(f, "VerUpbtn").PerformClick();
                     offered = Ui.Field<Label>(f, "lblNewVerText").Text;
-                    Ui.Field<Button>(f, "WriteBtn").PerformClick();
                     // Write turns itself off at once; the run's closing message turns it on again.
-                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "WriteBtn").Enabled, 90000);
-                    log = Ui.Field<TextBox>(f, "NowDataShow").Text;
-                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
-                    f.Close();
-                }))
-                    Click(main, "softwareUpdateUToolStripMenuItem");
+                    Ui.Field<Button>(f, "WriteBtn").PerformClick();
+                });
                 Assert.Equal("V2.00", before);
                 Assert.Equal("0201", offered);
                 Assert.True(done, log);
@@ -209,9 +221,8 @@ namespace JALDETRO.Tests
             {
                 var main = StartOnline(dev, out var task);
                 byte[] second = Enumerable.Repeat((byte)0xA5, 16).ToArray();
-                bool longImageWritable = false, done = false;
-                string log = null;
-                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                bool longImageWritable = false;
+                var (done, log) = Update(main, f =>
                 {
                     // A long image whose first line sets the upper address: the window waits for the whole file.
                     PutImage(Enumerable.Range(0, 0x10000).SelectMany(n => n % 0x1000 == 0 ? new[] { Record(4, 0, 0, (byte)(n >> 12)), Record(0, n * 16 & 0xFFFF, new byte[16]) } : new[] { Record(0, n * 16 & 0xFFFF, new byte[16]) }).Concat(new[] { Record(1, 0) }).ToArray());
@@ -222,12 +233,7 @@ namespace JALDETRO.Tests
                     PutImage(new[] { Record(4, 0, 0, 0), Record(0, 0, new byte[16]) }.Concat(Enumerable.Range(16, 8).Select(n => Record(0, n * 16, second))).Concat(new[] { Record(1, 0) }).ToArray());
                     Ui.Field<Button>(f, "VerUpbtn").PerformClick();
                     Ui.Field<Button>(f, "WriteBtn").PerformClick();
-                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "WriteBtn").Enabled, 90000);
-                    log = Ui.Field<TextBox>(f, "NowDataShow").Text;
-                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
-                    f.Close();
-                }))
-                    Click(main, "softwareUpdateUToolStripMenuItem");
+                });
                 Assert.True(longImageWritable);
                 Assert.True(done, log);
                 Assert.Equal("0201", task.RD_VER_number_text);
@@ -244,9 +250,7 @@ namespace JALDETRO.Tests
             {
                 var main = StartOnline(dev, out var task);
                 string[] steps = null;
-                string log = null;
-                bool done = false;
-                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                var (done, log) = Update(main, f =>
                 {
                     steps = Ui.Field<string[]>(f, "nowMessage");
                     Ui.Field<Button>(f, "VerUpbtn").PerformClick();
@@ -254,12 +258,7 @@ namespace JALDETRO.Tests
                     // The unit has taken the boot-mode request, then answers no more.
                     Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(f, "NowDataShow").Text.Contains(steps[3] + steps[0])));
                     dev.StopAnswering();
-                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "WriteBtn").Enabled, 90000);
-                    log = Ui.Field<TextBox>(f, "NowDataShow").Text;
-                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
-                    f.Close();
-                }))
-                    Click(main, "softwareUpdateUToolStripMenuItem");
+                });
                 Assert.True(done, log);
                 // No image is sent.
                 Assert.DoesNotContain(steps[5], log);
@@ -274,19 +273,15 @@ namespace JALDETRO.Tests
             using (new Ui.BoxAnswerer(DialogResult.OK))
             {
                 var main = StartOnline(dev, out var task);
-                bool done = false;
-                using (var d = new Ui.DialogDriver("DataUpdateForm", f =>
+                // The refusal leaves Write off; the version check comes back on after either end.
+                var (done, log) = Update(main, f =>
                 {
                     Ui.Field<Button>(f, "VerUpbtn").PerformClick();
                     // The QTC1-4's image is loaded; a QHM1 takes the unit's place before the write.
                     dev.Replace("--model", "QHM1", "--usb");
                     Ui.Field<Button>(f, "WriteBtn").PerformClick();
-                    done = Ui.WaitFor(() => Ui.Field<Button>(f, "VerUpbtn").Enabled, 90000);
-                    if (!done) f.GetType().GetField("WritingFlg", Ui.Any).SetValue(f, false); // lets the window close
-                    f.Close();
-                }))
-                    Click(main, "softwareUpdateUToolStripMenuItem");
-                Assert.True(done);
+                }, "VerUpbtn");
+                Assert.True(done, log);
                 // The unit is not put in boot mode, and no image reaches it.
                 Assert.DoesNotContain(dev.Frames, l => l.StartsWith("boot"));
                 Ui.Close(main);
