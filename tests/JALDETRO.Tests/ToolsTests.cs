@@ -225,7 +225,7 @@ namespace JALDETRO.Tests
                 var (done, log) = Update(main, f =>
                 {
                     // A long image whose first line sets the upper address: the window waits for the whole file.
-                    PutImage(Enumerable.Range(0, 0x10000).SelectMany(n => n % 0x1000 == 0 ? new[] { Record(4, 0, 0, (byte)(n >> 12)), Record(0, n * 16 & 0xFFFF, new byte[16]) } : new[] { Record(0, n * 16 & 0xFFFF, new byte[16]) }).Concat(new[] { Record(1, 0) }).ToArray());
+                    PutImage(Enumerable.Range(0, 0x10000).SelectMany(n => (n % 0x1000 == 0 ? new[] { Record(4, 0, 0, (byte)(n >> 12)) } : new string[0]).Append(Record(0, n * 16 & 0xFFFF, new byte[16]))).Concat(new[] { Record(1, 0) }).ToArray());
                     Ui.Field<Button>(f, "VerUpbtn").PerformClick();
                     longImageWritable = Ui.Field<Button>(f, "WriteBtn").Enabled;
                     Ui.WaitFor(() => Ui.Field<bool>(f, "FileLord"));
